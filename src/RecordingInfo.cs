@@ -3,7 +3,7 @@ using Newtonsoft.Json.Linq;
 using GalleMex.Logging;
 using System;
 using System.Web;
-using static GalleMex.BridaNix_Connection;
+using GalleMex.BridaNix_Connection;
 
 namespace GalleMex
 {

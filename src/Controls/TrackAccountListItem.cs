@@ -1,6 +1,6 @@
 using System;
 using System.Windows.Forms;
-using static GalleMex.BridaNix_Connection;
+using GalleMex.BridaNix_Connection;
 
 namespace GalleMex.Controls
 {

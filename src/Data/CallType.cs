@@ -10,5 +10,6 @@ namespace GalleMex.Data {
         INCOMING,
         OUTGOING,
         MISSED,
+        MAX,
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
@@ -845,10 +846,19 @@ namespace GalleMex.Forms
             // The row index is the flat position across all accounts: the track account's start
             // offset plus the SIP account index within it. With no rows this indexer throws, and
             // the constructor's catch only logs it.
-            lvAccounts.Items[com.SelectedAccount + com.SelectedTrackAccount.SelectedAccount].Selected = true;
+            lvAccounts.Items[SelectedRow()].Selected = true;
             lvAccounts.Select();
             tabDial.Select();
             ChangeListViewHeight();
+        }
+
+        /// <summary>
+        /// The list row of the selected line: the lines of the earlier track accounts plus the
+        /// line index within the selected one.
+        /// </summary>
+        int SelectedRow()
+        {
+            return com.GetAccounts().Take(com.SelectedAccount).Sum(a => a.GetVoipAccounts().Length) + com.SelectedTrackAccount.SelectedAccount;
         }
 
         int lastSelected = -1;
@@ -890,21 +900,19 @@ namespace GalleMex.Forms
         {
             Debugging.Checkpoint();
             List<BridaNixAccount> accounts = com.GetAccounts();
+            int offset = 0;
             for (int i = 0; i < accounts.Count; i++)
             {
                 SIPAccount[] apps = accounts[i].GetVoipAccounts();
-                // Maps a flat list row back to a track account. The test compares against i plus
-                // the count of SIP accounts, so the offset assumes each earlier track account
-                // contributed one row; with account 0 having 3 lines, row 2 gives i=0 and SIP
-                // index 2.
-                if (selectedListItem < i + apps.Length)
+                // Maps a flat list row back to a track account: offset counts the rows of the
+                // earlier track accounts, as GenerateAccountList lists them.
+                if (selectedListItem < offset + apps.Length)
                 {
-                    // The SIP index is the row minus i, which matches GenerateAccountList's row
-                    // order only under the same one-row-per-earlier-account offset.
-                    accounts[i].SetSipAccount(selectedListItem - i);
+                    accounts[i].SetSipAccount(selectedListItem - offset);
                     com.ChangeTrackAccounts(i);
                     break;
                 }
+                offset += apps.Length;
             }
             Debugging.Checkpoint();
         }
@@ -964,12 +972,12 @@ namespace GalleMex.Forms
                 // A different account can become selected outside the list, so the highlight is
                 // moved to follow it. lastSelected must already be a valid row here; if it is
                 // still -1 the indexer throws and the catch below only logs it.
-                if (com.SelectedAccount + com.SelectedTrackAccount.SelectedAccount != lastSelected)
+                if (SelectedRow() != lastSelected)
                 {
                     lvAccounts.Items[lastSelected].BackColor = Color.White;
                     lvAccounts.Items[lastSelected].ForeColor = Color.Black;
 
-                    lastSelected = com.SelectedAccount + com.SelectedTrackAccount.SelectedAccount;
+                    lastSelected = SelectedRow();
                     lvAccounts.Items[lastSelected].BackColor = SystemColors.Highlight;
                     lvAccounts.Items[lastSelected].ForeColor = Color.White;
 
@@ -1192,7 +1200,7 @@ namespace GalleMex.Forms
             // Availability is set on every track account, not only the selected one.
             foreach (BridaNixAccount sta in com.GetAccounts())
             {
-                _ = sta.SetAFKStatus(false);
+                sta.SetAFKStatus(false);
             }
         }
         /// <summary>
@@ -1204,7 +1212,7 @@ namespace GalleMex.Forms
         {
             foreach (BridaNixAccount sta in com.GetAccounts())
             {
-                _ = sta.SetAFKStatus(true);
+                sta.SetAFKStatus(true);
             }
         }
 

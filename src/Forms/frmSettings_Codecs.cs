@@ -5,6 +5,7 @@ using System.Linq;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Xml.Linq;
+using PortSIP;
 
 namespace GalleMex.Forms
 {
@@ -271,21 +272,15 @@ namespace GalleMex.Forms
             availableCodecs.Clear();
 
             // Add enabled codecs in order of priority
-            enabledCodecs.Add(CodecSettings.GetCodecInfoByEnumValue(GalleMex.UserAgent.SIPSorceryMedia.Abstractions.SDPWellKnownMediaFormatsEnum.PCMU));
-            enabledCodecs.Add(CodecSettings.GetCodecInfoByEnumValue(GalleMex.UserAgent.SIPSorceryMedia.Abstractions.SDPWellKnownMediaFormatsEnum.PCMA));
-            enabledCodecs.Add(CodecSettings.GetCodecInfoByEnumValue(GalleMex.UserAgent.SIPSorceryMedia.Abstractions.SDPWellKnownMediaFormatsEnum.G722));
-            enabledCodecs.Add(CodecSettings.GetCodecInfoByEnumValue(GalleMex.UserAgent.SIPSorceryMedia.Abstractions.SDPWellKnownMediaFormatsEnum.G729));
-            enabledCodecs.Add(CodecSettings.GetCodecInfoByEnumValue(GalleMex.UserAgent.SIPSorceryMedia.Abstractions.SDPWellKnownMediaFormatsEnum.G723));
+            enabledCodecs.Add(CodecSettings.GetCodecInfoByEnumValue((int)AUDIOCODEC_TYPE.AUDIOCODEC_PCMU));
+            enabledCodecs.Add(CodecSettings.GetCodecInfoByEnumValue((int)AUDIOCODEC_TYPE.AUDIOCODEC_PCMA));
+            enabledCodecs.Add(CodecSettings.GetCodecInfoByEnumValue((int)AUDIOCODEC_TYPE.AUDIOCODEC_G722));
+            enabledCodecs.Add(CodecSettings.GetCodecInfoByEnumValue((int)AUDIOCODEC_TYPE.AUDIOCODEC_G729));
+            enabledCodecs.Add(CodecSettings.GetCodecInfoByEnumValue((int)AUDIOCODEC_TYPE.AUDIOCODEC_G723));
 
             // Add in disabled codecs
-            availableCodecs.Add(CodecSettings.GetCodecInfoByEnumValue(GalleMex.UserAgent.SIPSorceryMedia.Abstractions.SDPWellKnownMediaFormatsEnum.GSM));
-            availableCodecs.Add(CodecSettings.GetCodecInfoByEnumValue(GalleMex.UserAgent.SIPSorceryMedia.Abstractions.SDPWellKnownMediaFormatsEnum.PCMU_WB));
-            availableCodecs.Add(CodecSettings.GetCodecInfoByEnumValue(GalleMex.UserAgent.SIPSorceryMedia.Abstractions.SDPWellKnownMediaFormatsEnum.PCMA_WB));
-            availableCodecs.Add(CodecSettings.GetCodecInfoByEnumValue(GalleMex.UserAgent.SIPSorceryMedia.Abstractions.SDPWellKnownMediaFormatsEnum.PCM_WB));
-            availableCodecs.Add(CodecSettings.GetCodecInfoByEnumValue(GalleMex.UserAgent.SIPSorceryMedia.Abstractions.SDPWellKnownMediaFormatsEnum.AAC_LD));
-            availableCodecs.Add(CodecSettings.GetCodecInfoByEnumValue(GalleMex.UserAgent.SIPSorceryMedia.Abstractions.SDPWellKnownMediaFormatsEnum.MP4A_LATM));
-            availableCodecs.Add(CodecSettings.GetCodecInfoByEnumValue(GalleMex.UserAgent.SIPSorceryMedia.Abstractions.SDPWellKnownMediaFormatsEnum.MP3));
-            availableCodecs.Add(CodecSettings.GetCodecInfoByEnumValue(GalleMex.UserAgent.SIPSorceryMedia.Abstractions.SDPWellKnownMediaFormatsEnum.OPUS));
+            availableCodecs.Add(CodecSettings.GetCodecInfoByEnumValue((int)AUDIOCODEC_TYPE.AUDIOCODEC_GSM));
+            availableCodecs.Add(CodecSettings.GetCodecInfoByEnumValue((int)AUDIOCODEC_TYPE.AUDIOCODEC_OPUS));
         }
 
         private void frmSettings_Codecs_Load(object sender, EventArgs e)

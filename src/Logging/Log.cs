@@ -63,7 +63,7 @@ namespace GalleMex.Logging
             }
         }
 
-        public void Add(string logStr, LogLevels importance)
+        public void Add(string logStr, LogLevels importance = LogLevels.Normal)
         {
             if ((int) importance < logLevel)
                 return;

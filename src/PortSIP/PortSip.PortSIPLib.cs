@@ -533,6 +533,10 @@ namespace PortSIP {
         /// </summary>
 		AUDIOCODEC_GSM = 3,
 		/// <summary>
+        /// Audio codec G723
+        /// </summary>
+		AUDIOCODEC_G723 = 4,
+		/// <summary>
         /// Audio codec G722
         /// </summary>
 		AUDIOCODEC_G722 = 9,
