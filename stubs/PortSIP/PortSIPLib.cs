@@ -146,6 +146,9 @@ namespace PortSIP
                 _dialogs.Clear();
         }
 
+        /// <summary>
+        /// 127.0.0.1 until setUser names the server; SoftPhone asks before that.
+        /// </summary>
         public int getLocalIpAddress(int index, StringBuilder ip, int size)
         {
             ip.Length = 0;

@@ -1,0 +1,113 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Threading;
+using System.Windows.Forms;
+using GalleMex.BridaNix_Connection;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace GalleMex.Tests
+{
+    /// <summary>
+    /// What the tests share: the stand-ins that tests/run starts, a UI thread with a message loop
+    /// (as Program.Run has), and a user who closes every message box.
+    /// </summary>
+    internal static class Harness
+    {
+        public static readonly string Server = "http://127.0.0.1:8080/";
+        public static int MessageBoxesClosed;
+
+        private static Form _ui;
+
+        static Harness()
+        {
+            // The UI thread may not touch this class's statics while this constructor runs.
+            var ready = new ManualResetEvent(false);
+            Form ui = null;
+            var thread = new Thread(() =>
+            {
+                ui = new Form { ShowInTaskbar = false };
+                var handle = ui.Handle;
+                Program.uiContext = SynchronizationContext.Current ?? new WindowsFormsSynchronizationContext();
+                ready.Set();
+                Application.Run();
+            }) { IsBackground = true };
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            ready.WaitOne();
+            _ui = ui;
+            new Thread(CloseMessageBoxes) { IsBackground = true }.Start();
+        }
+
+        /// <summary>
+        /// A user who reads each message box for a moment, then presses its button.
+        /// </summary>
+        private static void CloseMessageBoxes()
+        {
+            while (true)
+            {
+                Thread.Sleep(300);
+                foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                {
+                    box.BeginInvoke(new MethodInvoker(box.Close));
+                    Interlocked.Increment(ref MessageBoxesClosed);
+                }
+            }
+        }
+
+        public static void OnUi(Action action)
+        {
+            _ui.Invoke(action);
+        }
+
+        public static T OnUi<T>(Func<T> func)
+        {
+            return (T)_ui.Invoke(func);
+        }
+
+        public static bool WaitFor(Func<bool> condition, int milliseconds = 15000)
+        {
+            var end = DateTime.Now.AddMilliseconds(milliseconds);
+            while (DateTime.Now < end)
+            {
+                if (condition())
+                    return true;
+                Thread.Sleep(100);
+            }
+            return condition();
+        }
+
+        public static string Get(string path)
+        {
+            using (var client = new WebClient())
+                return client.DownloadString(Server + path);
+        }
+
+        /// <summary>
+        /// The URLs the program opened in the browser: tests/run points BROWSER at a script that
+        /// writes each one to this file.
+        /// </summary>
+        public static string[] OpenedUrls()
+        {
+            var file = Environment.GetEnvironmentVariable("GALLEMEX_OPENED");
+            return File.Exists(file) ? File.ReadAllLines(file) : new string[0];
+        }
+
+        /// <summary>
+        /// Signs in alice as the program does for a saved account, and runs the main window.
+        /// </summary>
+        public static Communicator SignInAndRun(string user = "alice", string password = "alice123")
+        {
+            var com = Communicator.Get();
+            if (com.MainForm != null && com.GetAccounts() != null && com.GetAccounts().Any(a => a.Username == user))
+                return com;
+            OnUi(() => com.ShutDown());
+            Assert.True(OnUi(() => com.AddTrackAccount(user, password, Server, false)));
+            OnUi(() => com.Run());
+            return com;
+        }
+    }
+}
