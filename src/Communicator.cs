@@ -365,6 +365,10 @@ namespace GalleMex
         {
             try
             {
+                // A saved sign-in, a reconnect or a resume comes here without the icon that
+                // Program.Main puts up before the login dialog.
+                if (_icon == null)
+                    InitIcon();
                 MainForm = new frmCommunicator(_exitWorker);
                 MainForm.Show();
                 //SynchronizationContext is used to refresh all the UI from any other thread.
@@ -777,17 +781,17 @@ namespace GalleMex
         }
 
         /// <summary>
-        /// The clicked line is traced back through its parent menu handles. Its position in the
+        /// The clicked line is traced back through its parent menu items. Its position in the
         /// menu gives the line index, the phone index and the account index, so those indices
         /// depend on the menu being built in the same order as _accounts and GetVoipAccounts().
         /// </summary>
         private void Line_Click(object sender, EventArgs e)
         {
             var item = (MenuItem) sender;
-            var voipItem = _icon.ContextMenu.FindMenuItem(0, item.Parent.Handle);
+            var voipItem = item.Parent as MenuItem;
             if (voipItem == null)
                 return;
-            var accntItem = _icon.ContextMenu.FindMenuItem(0, voipItem.Parent.Handle);
+            var accntItem = voipItem.Parent as MenuItem;
             if (accntItem == null)
                 return;
             var line = item.Index;

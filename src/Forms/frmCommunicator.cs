@@ -763,6 +763,7 @@ namespace GalleMex.Forms
             {
                 // The combo box index is assumed to match the order of GetLineStatuses.
                 ddSelectedLine.SelectedIndex = index;
+                com.GetSelectedVoipAccount().ChangeLine(index);
                 txtDial.Text = number;
                 _callSelection(type);
             }

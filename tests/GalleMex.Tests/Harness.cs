@@ -105,7 +105,15 @@ namespace GalleMex.Tests
             if (com.MainForm != null && com.GetAccounts() != null && com.GetAccounts().Any(a => a.Username == user))
                 return com;
             OnUi(() => com.ShutDown());
-            Assert.True(OnUi(() => com.AddTrackAccount(user, password, Server, false)));
+            // Program.Main signs saved accounts in before any form exists. Under Mono a synchronous
+            // service call on a thread that has a Windows Forms synchronization context now and then
+            // never gets its answer (60 s timeout), so the sign-in runs on a thread of its own.
+            var signedIn = false;
+            var thread = new Thread(() => signedIn = com.AddTrackAccount(user, password, Server, false));
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            thread.Join();
+            Assert.True(signedIn);
             OnUi(() => com.Run());
             return com;
         }
