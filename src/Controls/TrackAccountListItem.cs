@@ -39,7 +39,8 @@ namespace GalleMex.Controls
 		private void TrackAccountListItem_Enter(object sender, EventArgs e)
 		{
 			// Entering the item hands focus to its parent.
-			this.Parent.Focus();
+			// Under Mono a row being disposed can still get Enter after it has left the list.
+			this.Parent?.Focus();
 		}
 
 		void GridVoipAccounts_CellStateChanged(object sender, DataGridViewCellStateChangedEventArgs e)

@@ -198,6 +198,8 @@ namespace GalleMex.Forms
                         selectableLineList[index] = line;
                         index++;
                     }
+                    selectableLineList.ResetBindings();
+                    ddSelectedLine.SelectedIndex = sipAccount.GetSelectedLine();
                 }
             }
             catch (Exception ex)

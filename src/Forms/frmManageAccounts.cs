@@ -2,6 +2,7 @@ using GalleMex.Controls;
 using GalleMex.Delegates;
 using GalleMex.BridaNix_Connection;
 using System.Collections.Generic;
+using System.Linq;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
@@ -118,13 +119,20 @@ namespace GalleMex.Forms
             int x = 0;
             foreach (TrackAccountListItem item in hyperList1.items)
             {
+                // The list no longer shows the accounts marked for removal, so their indexes are
+                // skipped.
+                while (removedAccountIndexes.Contains(x))
+                {
+                    x += 1;
+                }
                 accounts[x].RememberMe = item.Remembered;
                 x += 1;
             }
 
             // RememberMe flags are written by position before any removal is applied. SaveAccounts
-            // then saves both kinds of change together.
-            foreach (int i in removedAccountIndexes)
+            // then saves both kinds of change together. Removing from the highest index down keeps
+            // the lower indexes pointing at their accounts.
+            foreach (int i in removedAccountIndexes.OrderByDescending(n => n))
             {
                 com.RemoveTrackAccount(i);
             }

@@ -1,0 +1,313 @@
+using System;
+using System.Collections;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text.RegularExpressions;
+using System.Windows.Forms;
+using GalleMex.BridaNix_Connection;
+using GalleMex.CallLogService;
+using GalleMex.Data;
+using GalleMex.Forms;
+using Xunit;
+
+namespace GalleMex.Tests
+{
+    /// <summary>
+    /// What the call tests share: alice signed in with the main window, her lines idle at the
+    /// start and at the end of each test, and the private parts of the window a user acts on.
+    /// </summary>
+    public abstract class CallTestBase : IDisposable
+    {
+        private const BindingFlags Any = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+        private static readonly Random Digits = new Random();
+
+        internal readonly Communicator Com = Harness.SignInAndRun();
+
+        internal frmCommunicator Form => Com.MainForm;
+
+        internal BridaNixAccount Alice => Com.GetAccounts().Single(a => a.Username == "alice");
+
+        /// <summary>
+        /// Alice's phone of extension 101 (personal calls and auto-record) or 102 (neither).
+        /// </summary>
+        internal SoftPhone Phone(int index) => Alice.GetVoipAccounts()[index].Phone;
+
+        protected CallTestBase()
+        {
+            // Program.Main makes this folder at start; the recent calls are saved in it.
+            Directory.CreateDirectory(FilePaths.AppData + "RecentCalls");
+            Assert.True(Harness.WaitFor(() => Alice.GetVoipAccounts().All(s => s.Phone.IsConnected)));
+            Alice.SwapAvailability(true);
+            ClickRow(0);
+        }
+
+        public virtual void Dispose()
+        {
+            foreach (var phone in Com.GetAccounts().SelectMany(a => a.GetVoipAccounts()).Select(s => s.Phone))
+            {
+                for (var line = phone.MaxLines - 1; line >= 0; line--)
+                {
+                    phone.ChangeLine(line);
+                    phone.HangUp();
+                }
+            }
+            ClickRow(0);
+            Form.AsyncUpdateEverything();
+        }
+
+        internal static object Get(object target, string name)
+        {
+            var type = target.GetType();
+            while (type.GetField(name, Any) == null && type.GetProperty(name, Any) == null)
+                type = type.BaseType;
+            var field = type.GetField(name, Any);
+            return field != null ? field.GetValue(target) : type.GetProperty(name, Any).GetValue(target);
+        }
+
+        /// <summary>
+        /// A user's action on a form: its private handler, run on the form's own thread.
+        /// </summary>
+        internal static void Click(Control form, string handler, EventArgs e = null)
+        {
+            form.Invoke(new MethodInvoker(() => form.GetType().GetMethod(handler, Any).Invoke(form, new object[] { form, e ?? EventArgs.Empty })));
+        }
+
+        internal void Click(string handler, EventArgs e = null)
+        {
+            Click(Form, handler, e);
+        }
+
+        internal void Type(string text)
+        {
+            foreach (var c in text)
+                Click("frmCommunicator_KeyPress", new KeyPressEventArgs(c));
+        }
+
+        internal void SetDial(string number)
+        {
+            Harness.OnUi(() => ((TextBox)Get(Form, "txtDial")).Text = number);
+        }
+
+        /// <summary>
+        /// A click on a row of the accounts list: it becomes the only selected row.
+        /// </summary>
+        internal void ClickRow(int row)
+        {
+            Harness.OnUi(() =>
+            {
+                var list = (ListView)Get(Form, "lvAccounts");
+                list.SelectedIndices.Clear();
+                list.Items[row].Selected = true;
+            });
+        }
+
+        internal string[] DropDown()
+        {
+            Form.AsyncUpdateEverything();
+            return Harness.OnUi(() =>
+            {
+                var lines = (ComboBox)Get(Form, "ddSelectedLine");
+                Console.WriteLine("DBG items " + string.Join(",", lines.Items.Cast<object>().Select(lines.GetItemText)) + " list " + string.Join(",", ((IEnumerable)Get(Form, "selectableLineList")).Cast<object>()) + " text " + lines.Text);
+                return lines.Items.Cast<object>().Select(lines.GetItemText).ToArray();
+            });
+        }
+
+        internal string ButtonText(string button)
+        {
+            return Harness.OnUi(() => ((Control)Get(Form, button)).Text);
+        }
+
+        internal static T OpenForm<T>() where T : Form
+        {
+            T form = null;
+            Harness.WaitFor(() => (form = Harness.OnUi(() => Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible))) != null);
+            return form;
+        }
+
+        /// <summary>
+        /// A number of this run, so that what other runs left at the server does not match.
+        /// </summary>
+        internal static string Number(string prefix)
+        {
+            lock (Digits)
+                return prefix + Digits.Next(100, 1000);
+        }
+
+        /// <summary>
+        /// True once the far end answered the call on the line (the phone's dialog of the
+        /// session has its 200 OK).
+        /// </summary>
+        internal static bool Answered(SoftPhone phone, int line)
+        {
+            var id = phone.CallSessions[line].getSessionId();
+            var dialogs = (IDictionary)Get(Get(phone, "_core"), "_dialogs");
+            lock (Get(Get(phone, "_core"), "_lock"))
+                return dialogs.Values.Cast<object>().Any(d => (int)Get(d, "Id") == id && (bool)Get(d, "Answered"));
+        }
+
+        internal static CallLogInfo[] Logs(string user, string password, int userId)
+        {
+            var services = new BridaNixServices();
+            services.Init(Harness.Server);
+            CallLogInfo[] logs = null;
+            services.GetCallLogs(user, password, userId, l => logs = l);
+            return logs ?? new CallLogInfo[0];
+        }
+
+        internal static string[] ServerLog()
+        {
+            using (var reader = new StreamReader(new FileStream("/tmp/bridanix-server.log", FileMode.Open, FileAccess.Read, FileShare.ReadWrite)))
+                return reader.ReadToEnd().Split('\n');
+        }
+
+        /// <summary>
+        /// sipp calling a phone directly, as a caller through the PBX would: answered it exits
+        /// 0, rejected 1.
+        /// </summary>
+        internal static Process Caller(SoftPhone phone, string options, string scenario = "-sn uac")
+        {
+            var port = (int)Get(Get(phone, "_core"), "_localPort");
+            var sipp = new Process
+            {
+                StartInfo = new ProcessStartInfo("sipp", scenario + " -s 1001 -i 127.0.0.1 127.0.0.1:" + port + " -m 1 -nostdin " + options)
+                {
+                    UseShellExecute = false,
+                    RedirectStandardOutput = true,
+                    RedirectStandardError = true,
+                    WorkingDirectory = Path.GetTempPath()
+                }
+            };
+            sipp.OutputDataReceived += (s, e) => { };
+            sipp.ErrorDataReceived += (s, e) => { };
+            sipp.Start();
+            sipp.BeginOutputReadLine();
+            sipp.BeginErrorReadLine();
+            return sipp;
+        }
+
+        internal static int ExitCode(Process sipp)
+        {
+            if (!sipp.WaitForExit(20000))
+                sipp.Kill();
+            sipp.WaitForExit();
+            return sipp.ExitCode;
+        }
+    }
+
+    /// <summary>
+    /// Calls placed and handled through the main window, Communicator and SoftPhone against the
+    /// PBX (sipp) and the server stand-in.
+    /// </summary>
+    public class CallTests : CallTestBase
+    {
+        [Fact]
+        public void ListShowsEachLineAndARowSelectsThatLineAlsoOfASecondAccount()
+        {
+            // Off the UI thread: there, Mono now and then loses the answer of a service call.
+            Assert.True(Com.AddTrackAccount("bob", "bob123", Harness.Server, false));
+            try
+            {
+                Harness.OnUi(() => Form.ManageExit());
+                Assert.True(Harness.WaitFor(() => Com.GetAccounts()[1].GetVoipAccounts()[0].Phone.IsConnected));
+                Form.AsyncUpdateEverything();
+
+                var rows = Harness.OnUi(() => ((ListView)Get(Form, "lvAccounts")).Items.Cast<ListViewItem>()
+                    .Select(i => string.Join("|", i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text))).ToArray());
+                Assert.Equal(new[] { "BridaNix|101|Available", "BridaNix|102|Available", "BridaNix|201|Available" }, rows);
+                Assert.Equal(new[] { "Line 1: Available", "Line 2: Available" }, DropDown());
+
+                ClickRow(2);
+                Form.AsyncUpdateEverything();
+                Assert.Equal("201", Com.GetSelectedVoipAccount().Credentials.PublicPhoneExtension);
+
+                ClickRow(1);
+                Form.AsyncUpdateEverything();
+                Assert.Equal("102", Com.GetSelectedVoipAccount().Credentials.PublicPhoneExtension);
+            }
+            finally
+            {
+                ClickRow(0);
+                Harness.OnUi(() => Com.RemoveTrackAccount(Com.GetAccounts().FindIndex(a => a.Username == "bob")));
+                Harness.OnUi(() => Form.ManageExit());
+            }
+        }
+
+        [Fact]
+        public void DigitsAndEnterPlaceABridaNixCallFromTheSelectorThatFilesACallLog()
+        {
+            var number = Number("5557301");
+            SetDial("");
+            Harness.OnUi(() => ((TabControl)Get(Form, "tabMain")).SelectedIndex = 0);
+            Type(number);
+            // Personal calls are on for 101, so Enter asks which kind of call.
+            Form.BeginInvoke(new MethodInvoker(() => Click("frmCommunicator_KeyPress", new KeyPressEventArgs('\r'))));
+            Click(OpenForm<frmCallSelector>(), "btnSTCall_Click");
+
+            Assert.True(Harness.WaitFor(() => Answered(Phone(0), 0)));
+            Assert.Matches(@"^Line 1: In Call \(\d\d:\d\d\)$", DropDown()[0]);
+            Assert.True(Harness.WaitFor(() => Phone(0).CallLogIDs[0] != -1));
+            var log = Logs("alice", "alice123", 101).Single(l => l.CallLogID == Phone(0).CallLogIDs[0]);
+            Assert.Equal(number, log.CallNumber);
+            Assert.False(log.IncomingCall);
+        }
+
+        [Fact]
+        public void PersonalCallFromTheArrowMenuFilesNoCallLog()
+        {
+            var number = Number("5557302");
+            SetDial(number);
+            Form.AsyncUpdateEverything();
+            Click("PersonalMenuClick");
+
+            Assert.True(Harness.WaitFor(() => Answered(Phone(0), 0)));
+            System.Threading.Thread.Sleep(1000);
+            Assert.Equal(-1, Phone(0).CallLogIDs[0]);
+            Assert.DoesNotContain(Logs("alice", "alice123", 101), l => l.CallNumber == number);
+        }
+
+        [Fact]
+        public void CallButtonWithNoNumberPlacesNothing()
+        {
+            SetDial("  ");
+            Form.AsyncUpdateEverything();
+            Click("btnCall2_Click");
+
+            Assert.False(Phone(0).CallSessions[0].getSessionState());
+            Assert.Equal("Line 1: Available", DropDown()[0]);
+        }
+
+        [Fact]
+        public void HoldMuteLineSwitchAndHangUpDuringACall()
+        {
+            ClickRow(1);
+            Com.Call(Number("5557303"), true);
+            Assert.True(Harness.WaitFor(() => Answered(Phone(1), 0)));
+
+            Click("btnHold_Click");
+            Assert.Equal("On Hold", ButtonText("btnHold"));
+            Assert.StartsWith("Line 1: On Hold (", DropDown()[0]);
+            Click("btnHold_Click");
+            Assert.Equal("Hold", ButtonText("btnHold"));
+            Assert.StartsWith("Line 1: In Call (", DropDown()[0]);
+
+            Click("btnMute_Click");
+            Assert.Equal("UnMute", ButtonText("btnMute"));
+            Click("btnMute_Click");
+            Assert.Equal("Mute", ButtonText("btnMute"));
+
+            // Line 2 in the drop-down holds the call on line 1; line 1 again takes it back.
+            Harness.OnUi(() => ((ComboBox)Get(Form, "ddSelectedLine")).SelectedIndex = 1);
+            Click("ddSelectedLine_SelectionChangeCommitted");
+            Assert.Equal(new[] { "On Hold", "Available" }, DropDown().Select(l => Regex.Match(l, @": ([^(]*)").Groups[1].Value.Trim()));
+            Harness.OnUi(() => ((ComboBox)Get(Form, "ddSelectedLine")).SelectedIndex = 0);
+            Click("ddSelectedLine_SelectionChangeCommitted");
+            Assert.StartsWith("Line 1: In Call (", DropDown()[0]);
+
+            Assert.Equal("Hang Up", ButtonText("btnCall"));
+            Click("btnCall2_Click");
+            Assert.Equal("Line 1: Available", DropDown()[0]);
+        }
+    }
+}
