@@ -372,7 +372,7 @@ namespace GalleMex
                 MainForm = new frmCommunicator(_exitWorker);
                 MainForm.Show();
                 //SynchronizationContext is used to refresh all the UI from any other thread.
-                Program.uiContext = SynchronizationContext.Current;
+                Program.uiContext = new WindowsFormsSynchronizationContext();
                 var refreshWorker = new Thread(RefreshControls) { IsBackground = true };
                 refreshWorker.Start();
 

@@ -47,6 +47,10 @@ namespace GalleMex
 
 				Application.EnableVisualStyles();
 				Application.SetCompatibleTextRenderingDefault( false );
+				// Under Mono the web stack resumes its requests on the synchronization context they were
+				// started on; the UI thread, blocked in a service call, would then wait for its timeout.
+				// The UI thread keeps none; Communicator.Run makes the one that uiContext holds.
+				WindowsFormsSynchronizationContext.AutoInstall = false;
 
 				SystemEvents.PowerModeChanged += OnPowerChange;
 				SystemEvents.DisplaySettingsChanged += OnDisplaySettingsChanged;

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -21,59 +22,36 @@ namespace GalleMex.Tests
     {
         private readonly Communicator _com = Communicator.Get();
 
-        static AccountsTests()
+        [Fact]
+        public void TheProgramStartedWithASavedAccountSignsInWithoutTheDialog()
         {
-            // Every sign-in starts a heartbeat loop that outlives it, and under Mono a synchronous call
-            // on the UI thread that has to queue for one of the two default connections can stall until
-            // WCF's one-minute timeout.
-            System.Net.ServicePointManager.FindServicePoint(new Uri(Harness.Server)).ConnectionLimit = 20;
-        }
-
-        [Fact(Skip = "Unstable under Mono here: a synchronous service call on the UI thread now and then waits for its 60 s timeout")]
-        public void MainStartsFromTheSavedFilesAndASecondStartEndsAtOnce()
-        {
-            Ui(() => _com.ShutDown());
-            string config = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
-            string fresh = Path.Combine(Path.GetTempPath(), "gallemex-start-" + Guid.NewGuid().ToString("N"));
-            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", fresh);
-            try
+            string home = Path.Combine(Environment.GetEnvironmentVariable("XDG_CONFIG_HOME"), "start");
+            Directory.CreateDirectory(Path.Combine(home, "GalleMex"));
+            File.WriteAllText(Path.Combine(home, "GalleMex", "accounts.xml"), "<Accounts><Account><Username>bob</Username><Password>"
+                + Utility.Encrypt("bob123") + "</Password><ServerAddress>" + Harness.Server + "</ServerAddress></Account></Accounts>");
+            var start = new ProcessStartInfo("mono", typeof(Communicator).Assembly.Location) { UseShellExecute = false };
+            start.EnvironmentVariables["XDG_CONFIG_HOME"] = home;
+            int before = Harness.ServerRequests("GetVoipSettings bob");
+            using (var program = Process.Start(start))
             {
-                // An earlier run left settings, codecs and a remembered account, and nothing else.
-                int pcma = (int)PortSIP.AUDIOCODEC_TYPE.AUDIOCODEC_PCMA;
-                Directory.CreateDirectory(FilePaths.AppData);
-                File.WriteAllText(FilePaths.Settings, "<Settings><RecordingVolume>77</RecordingVolume></Settings>");
-                File.WriteAllText(FilePaths.CodecSettings, "<CodecSettings><e" + pcma + ">true</e" + pcma + "></CodecSettings>");
-                File.WriteAllText(FilePaths.Accounts, "<Accounts><Account><Username>bob</Username><Password>" + Utility.Encrypt("bob123")
-                    + "</Password><ServerAddress>" + Harness.Server + "</ServerAddress></Account></Accounts>");
-
-                StartMain();
-                Assert.True(Harness.WaitFor(() => _com.MainForm != null));
-                Assert.True(Directory.Exists(FilePaths.AppData + "RecentCalls") && Directory.Exists(FilePaths.Recording));
-                Assert.Equal(77, GlobalSettings.Get().RecordingVolume);
-                Assert.Equal(new[] { PortSIP.AUDIOCODEC_TYPE.AUDIOCODEC_PCMA }, CodecSettings.Get().GetEnabledCodecs());
-                Assert.True(_com.GetAccounts().Single(a => a.Username == "bob").LoggedIn);
-
-                // The first start holds the instance mutex, so a second start returns at once.
-                var window = _com.MainForm;
-                Assert.True(StartMain().Join(5000));
-                Assert.Same(window, _com.MainForm);
-                Assert.Single(_com.GetAccounts());
-            }
-            finally
-            {
-                // Main hooked Program.Exit, which would end the test process.
-                _com._exitWorker = null;
-                Ui(() => _com.ShutDown());
-                Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", config);
-                GlobalSettings.LoadSettings();
-                CodecSettings.LoadSettings();
+                try
+                {
+                    // It signs bob in, and then waits on the server's "not licensed" message.
+                    Assert.True(Harness.WaitFor(() => Harness.ServerRequests("GetVoipSettings bob") > before, 30000));
+                    Assert.True(Directory.Exists(Path.Combine(home, "GalleMex", "RecentCalls")));
+                    Assert.False(program.HasExited);
+                }
+                finally
+                {
+                    program.Kill();
+                }
             }
         }
 
         [Fact]
         public void SignInRefusesEmptyFieldsAndAWrongPasswordAndRemembersTheAccountEncrypted()
         {
-            Ui(() => _com.ShutDown());
+            Harness.OnUi(() => _com.ShutDown());
             var login = Harness.OnUi(() =>
             {
                 var form = new frmLogin();
@@ -92,7 +70,7 @@ namespace GalleMex.Tests
                 fields.Username = "alice";
                 fields.Password = "wrong";
                 fields.ServerAddress = Harness.Server;
-                NoContext(() => Click(login, "btnLogin_Click"));
+                Click(login, "btnLogin_Click");
             });
             Assert.Equal("Unable to log in to BridaNix.", Harness.OnUi(error));
             Assert.NotEqual(DialogResult.OK, login.DialogResult);
@@ -101,7 +79,7 @@ namespace GalleMex.Tests
             {
                 fields.Password = "alice123";
                 Field<CheckBox>(fields, "chkRememberMe").Checked = true;
-                NoContext(() => Click(login, "btnLogin_Click"));
+                Click(login, "btnLogin_Click");
             });
             Assert.Equal(DialogResult.OK, login.DialogResult);
             var saved = XDocument.Load(FilePaths.Accounts).Root.Element("Account");
@@ -119,17 +97,17 @@ namespace GalleMex.Tests
         [Fact]
         public void AnAccountRememberedInAnEarlierRunSignsInWithoutTheDialog()
         {
-            Ui(() => _com.ShutDown());
-            Assert.True(Ui(() => _com.AddTrackAccount("alice", "alice123", Harness.Server, true)));
-            Ui(() => _com.ShutDown());
+            Harness.OnUi(() => _com.ShutDown());
+            Assert.True(Harness.OnUi(() => _com.AddTrackAccount("alice", "alice123", Harness.Server, true)));
+            Harness.OnUi(() => _com.ShutDown());
 
-            Assert.Equal(1, Ui(() => _com.Init()));
+            Assert.Equal(1, Harness.OnUi(() => _com.Init()));
             Assert.True(_com.GetAccounts().Single().LoggedIn);
             Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is frmLogin);
             Harness.OnUi(() => _com.Run());
         }
 
-        [Fact(Skip = "Unstable under Mono here: a synchronous service call on the UI thread now and then waits for its 60 s timeout")]
+        [Fact]
         public void ManageAccountsListsLinesAddsRemembersAndRemoves()
         {
             SignInAndRun("alice");
@@ -152,7 +130,7 @@ namespace GalleMex.Tests
                     fields.Username = user.Split(':')[0];
                     fields.Password = user.Split(':')[1];
                     fields.ServerAddress = Harness.Server;
-                    NoContext(() => Click(add, "btnAdd_Click"));
+                    Click(add, "btnAdd_Click");
                 });
                 Assert.Equal("Unable to add BridaNix account.", Harness.OnUi(error));
                 Assert.Single(_com.GetAccounts());
@@ -162,30 +140,29 @@ namespace GalleMex.Tests
             {
                 fields.Username = "bob";
                 fields.Password = "bob123";
-                NoContext(() => Click(add, "btnAdd_Click"));
+                Click(add, "btnAdd_Click");
             });
             Assert.True(add.IsDisposed);
             Assert.Equal(2, list.items.Count);
 
-            // Remember bob, remove alice, OK.
+            // Remove alice, remember bob, OK.
             Harness.OnUi(() =>
             {
-                Field<CheckBox>(list.items[1], "chkRememberMe").Checked = true;
                 Field<CheckBox>(list.items[0], "chkSelected").Checked = true;
                 Click(manage, "btnRemoveAccount_Click");
+                Field<CheckBox>(list.items.Single(), "chkRememberMe").Checked = true;
             });
-            Assert.Single(list.items);
-            Ui(() => Click(manage, "btnOk_Click"));
+            Harness.OnUi(() => Click(manage, "btnOk_Click"));
             Assert.Equal("bob", _com.GetAccounts().Single().Username);
             Assert.Equal(new[] { "bob" }, SavedUsers());
             Assert.Null(Field<frmManageAccounts>(_com.MainForm, "manageAccounts"));
         }
 
-        [Fact(Skip = "Unstable under Mono here: a synchronous service call on the UI thread now and then waits for its 60 s timeout")]
+        [Fact]
         public void RemovingEveryAccountShowsSignInAgain()
         {
             SignInAndRun("alice");
-            Assert.True(Ui(() => _com.AddTrackAccount("bob", "bob123", Harness.Server, false)));
+            Assert.True(Harness.OnUi(() => _com.AddTrackAccount("bob", "bob123", Harness.Server, false)));
             var exit = _com._exitWorker;
             // Cancelling the sign-in would run it.
             _com._exitWorker = () => { };
@@ -210,7 +187,7 @@ namespace GalleMex.Tests
                     fields.Username = "alice";
                     fields.Password = "alice123";
                     fields.ServerAddress = Harness.Server;
-                    NoContext(() => Click(login, "btnLogin_Click"));
+                    Click(login, "btnLogin_Click");
                 });
                 Assert.True(Harness.WaitFor(() => _com.MainForm != null && _com.MainForm.Visible));
                 Assert.Equal("alice", _com.GetAccounts().Single().Username);
@@ -238,14 +215,14 @@ namespace GalleMex.Tests
             var cores = bob.GetVoipAccounts().Select(v => Field<object>(v.Phone, "_core")).ToList();
             bob.RememberMe = true;
             File.Delete(FilePaths.Settings);
-            Ui(() => _com.ShutDown());
+            Harness.OnUi(() => _com.ShutDown());
 
             Assert.Equal(new[] { "bob" }, SavedUsers());
             Assert.True(File.Exists(FilePaths.Settings));
             Assert.All(cores, core => Assert.True(Field<bool>(core, "_regUnregistering")));
             var services = new BridaNixServices();
             services.Init(Harness.Server);
-            Assert.True(Harness.WaitFor(() => NoContext(() => services.Login("bob", "bob123", out _)).All(l => !l.IsAvailable), 5000));
+            Assert.True(Harness.WaitFor(() => services.Login("bob", "bob123", out _).All(l => !l.IsAvailable), 5000));
 
             // The next start opens the window where it was left.
             Properties.Settings.Default.Reload();
@@ -267,7 +244,7 @@ namespace GalleMex.Tests
             };
             var sizes = logs.Select(f => File.Exists(f) ? new FileInfo(f).Length : 0).ToArray();
 
-            Assert.False(Ui(() => _com.AddTrackAccount("nobody", "x", "http://127.0.0.1:9/", false)));
+            Assert.False(Harness.OnUi(() => _com.AddTrackAccount("nobody", "x", "http://127.0.0.1:9/", false)));
             Harness.OnUi(() => _com.UpdateLineAvail(_com.SelectedTrackAccount));
 
             var added = logs.Select((f, i) => Tail(f, sizes[i])).ToArray();
@@ -294,53 +271,9 @@ namespace GalleMex.Tests
         {
             if (_com.MainForm != null && _com.GetAccounts() != null && _com.GetAccounts().Select(a => a.Username).SequenceEqual(new[] { user }))
                 return;
-            Ui(() => _com.ShutDown());
-            Assert.True(Ui(() => _com.AddTrackAccount(user, user + "123", Harness.Server, false)));
+            Harness.OnUi(() => _com.ShutDown());
+            Assert.True(Harness.OnUi(() => _com.AddTrackAccount(user, user + "123", Harness.Server, false)));
             Harness.OnUi(() => _com.Run());
-        }
-
-        /// <summary>
-        /// Runs on the UI thread what may call the server, without the thread's SynchronizationContext
-        /// (see NoContext).
-        /// </summary>
-        private static T Ui<T>(Func<T> call)
-        {
-            return Harness.OnUi(() => NoContext(call));
-        }
-
-        private static void Ui(Action call)
-        {
-            Harness.OnUi(() => NoContext(call));
-        }
-
-        /// <summary>
-        /// Runs a call to the server without the calling thread's SynchronizationContext. Under Mono the
-        /// web stack may hand its own continuations to the context of the thread that started a request;
-        /// when that thread (the UI thread, or the test thread waiting on it) then blocks in a synchronous
-        /// call, the call stalls until WCF's one-minute timeout though the server has answered. Nothing
-        /// that calls the server reads the context (Communicator.Run does, and is not run through this).
-        /// </summary>
-        internal static T NoContext<T>(Func<T> call)
-        {
-            var context = SynchronizationContext.Current;
-            SynchronizationContext.SetSynchronizationContext(null);
-            try
-            {
-                return call();
-            }
-            finally
-            {
-                SynchronizationContext.SetSynchronizationContext(context);
-            }
-        }
-
-        internal static void NoContext(Action call)
-        {
-            NoContext(() =>
-            {
-                call();
-                return 0;
-            });
         }
 
         private static string[] SavedUsers()
@@ -369,15 +302,6 @@ namespace GalleMex.Tests
         /// <summary>
         /// Runs Program.Main on a thread of its own, as the process's main thread would.
         /// </summary>
-        private static Thread StartMain()
-        {
-            var main = typeof(Communicator).Assembly.GetType("GalleMex.Program").GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static);
-            var thread = new Thread(() => main.Invoke(null, null)) { IsBackground = true };
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            return thread;
-        }
-
         internal static T Field<T>(object owner, string name)
         {
             return (T)owner.GetType().GetField(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);

@@ -22,6 +22,14 @@ namespace GalleMex.Tests
     {
         private const BindingFlags Any = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
         private static readonly Random Digits = new Random();
+        private static readonly BridaNixServices Services = new BridaNixServices();
+
+        static CallTestBase()
+        {
+            // Made before any test opens a page: under Mono a client made after Process.Start(url)
+            // finds no endpoints in the configuration.
+            Services.Init(Harness.Server);
+        }
 
         internal readonly Communicator Com = Harness.SignInAndRun();
 
@@ -109,7 +117,6 @@ namespace GalleMex.Tests
             return Harness.OnUi(() =>
             {
                 var lines = (ComboBox)Get(Form, "ddSelectedLine");
-                Console.WriteLine("DBG items " + string.Join(",", lines.Items.Cast<object>().Select(lines.GetItemText)) + " list " + string.Join(",", ((IEnumerable)Get(Form, "selectableLineList")).Cast<object>()) + " text " + lines.Text);
                 return lines.Items.Cast<object>().Select(lines.GetItemText).ToArray();
             });
         }
@@ -149,17 +156,9 @@ namespace GalleMex.Tests
 
         internal static CallLogInfo[] Logs(string user, string password, int userId)
         {
-            var services = new BridaNixServices();
-            services.Init(Harness.Server);
             CallLogInfo[] logs = null;
-            services.GetCallLogs(user, password, userId, l => logs = l);
+            Services.GetCallLogs(user, password, userId, l => logs = l);
             return logs ?? new CallLogInfo[0];
-        }
-
-        internal static string[] ServerLog()
-        {
-            using (var reader = new StreamReader(new FileStream("/tmp/bridanix-server.log", FileMode.Open, FileAccess.Read, FileShare.ReadWrite)))
-                return reader.ReadToEnd().Split('\n');
         }
 
         /// <summary>
@@ -205,7 +204,6 @@ namespace GalleMex.Tests
         [Fact]
         public void ListShowsEachLineAndARowSelectsThatLineAlsoOfASecondAccount()
         {
-            // Off the UI thread: there, Mono now and then loses the answer of a service call.
             Assert.True(Com.AddTrackAccount("bob", "bob123", Harness.Server, false));
             try
             {
@@ -234,7 +232,7 @@ namespace GalleMex.Tests
             }
         }
 
-        [Fact(Skip = "Unstable under Mono here: a synchronous service call on the UI thread now and then waits for its 60 s timeout")]
+        [Fact]
         public void DigitsAndEnterPlaceABridaNixCallFromTheSelectorThatFilesACallLog()
         {
             var number = Number("5557301");
@@ -253,7 +251,7 @@ namespace GalleMex.Tests
             Assert.False(log.IncomingCall);
         }
 
-        [Fact(Skip = "Unstable under Mono here: a synchronous service call on the UI thread now and then waits for its 60 s timeout")]
+        [Fact]
         public void PersonalCallFromTheArrowMenuFilesNoCallLog()
         {
             var number = Number("5557302");

@@ -24,14 +24,19 @@ namespace GalleMex.Tests
 
         static Harness()
         {
+            // Each sign-in starts a heartbeat loop that sleeps on a pool thread and outlives its
+            // account, and a test process signs in many times; Mono's web stack waits for a free
+            // pool thread while it holds its connection lock.
+            ThreadPool.SetMinThreads(64, 64);
             // The UI thread may not touch this class's statics while this constructor runs.
             var ready = new ManualResetEvent(false);
             Form ui = null;
             var thread = new Thread(() =>
             {
+                // As Program.Main sets up its UI thread.
+                WindowsFormsSynchronizationContext.AutoInstall = false;
                 ui = new Form { ShowInTaskbar = false };
                 var handle = ui.Handle;
-                Program.uiContext = SynchronizationContext.Current ?? new WindowsFormsSynchronizationContext();
                 ready.Set();
                 Application.Run();
             }) { IsBackground = true };
@@ -40,6 +45,19 @@ namespace GalleMex.Tests
             ready.WaitOne();
             _ui = ui;
             new Thread(CloseMessageBoxes) { IsBackground = true }.Start();
+            AppDomain.CurrentDomain.DomainUnload += (sender, e) => OnUi(CloseAll);
+        }
+
+        /// <summary>
+        /// Shuts the program down and disposes every window before the test domain unloads; under
+        /// Mono a window left for the finalizer can keep the test process from ever ending.
+        /// </summary>
+        private static void CloseAll()
+        {
+            Communicator.Get().ShutDown();
+            foreach (var form in Application.OpenForms.Cast<Form>().ToList())
+                form.Dispose();
+            Application.ExitThread();
         }
 
         /// <summary>
@@ -87,6 +105,15 @@ namespace GalleMex.Tests
         }
 
         /// <summary>
+        /// How many requests the server stand-in has logged with this text (tests/run names its log).
+        /// </summary>
+        public static int ServerRequests(string text)
+        {
+            using (var reader = new StreamReader(new FileStream(Environment.GetEnvironmentVariable("BRIDANIX_SERVER_LOG"), FileMode.Open, FileAccess.Read, FileShare.ReadWrite)))
+                return reader.ReadToEnd().Split('\n').Count(line => line.Contains(text));
+        }
+
+        /// <summary>
         /// The URLs the program opened in the browser: tests/run points BROWSER at a script that
         /// writes each one to this file.
         /// </summary>
@@ -105,15 +132,7 @@ namespace GalleMex.Tests
             if (com.MainForm != null && com.GetAccounts() != null && com.GetAccounts().Any(a => a.Username == user))
                 return com;
             OnUi(() => com.ShutDown());
-            // Program.Main signs saved accounts in before any form exists. Under Mono a synchronous
-            // service call on a thread that has a Windows Forms synchronization context now and then
-            // never gets its answer (60 s timeout), so the sign-in runs on a thread of its own.
-            var signedIn = false;
-            var thread = new Thread(() => signedIn = com.AddTrackAccount(user, password, Server, false));
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            thread.Join();
-            Assert.True(signedIn);
+            Assert.True(OnUi(() => com.AddTrackAccount(user, password, Server, false)));
             OnUi(() => com.Run());
             return com;
         }
