@@ -252,6 +252,21 @@ namespace GalleMex.Tests
         }
 
         [Fact]
+        public void AnsweredIncomingCallFilesAnIncomingLogAndTheCallersHangUpSavesTheRecentCall()
+        {
+            var recentFile = string.Format(FilePaths.RecentCalls, Phone(1).phoneId);
+            var before = Harness.ServerRequests("IncomingCall=True, ");
+            var caller = Caller(Phone(1), "-d 1000");
+
+            Click(OpenForm<frmIncomingCall>(), "btnAnswer_Click");
+
+            Assert.Equal(0, ExitCode(caller));
+            // Filed, then deleted at the hang-up as shorter than the line's minimum.
+            Assert.True(Harness.WaitFor(() => Harness.ServerRequests("IncomingCall=True, ") == before + 1));
+            Assert.True(Harness.WaitFor(() => File.Exists(recentFile) && File.ReadAllText(recentFile).Contains("INCOMING")));
+        }
+
+        [Fact]
         public void PersonalCallFromTheArrowMenuFilesNoCallLog()
         {
             var number = Number("5557302");
