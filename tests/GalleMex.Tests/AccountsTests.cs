@@ -4,7 +4,6 @@ using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using System.Xml.Linq;
@@ -58,11 +57,11 @@ namespace GalleMex.Tests
                 form.Show();
                 return form;
             });
-            var fields = Field<ctrlBridaNixLogin>(login, "trackLogin");
-            Func<string> error = () => Field<ErrorProvider>(login, "error").GetError(Field<Button>(login, "btnLogin"));
+            var fields = Harness.Field<ctrlBridaNixLogin>(login, "trackLogin");
+            Func<string> error = () => Harness.Field<ErrorProvider>(login, "error").GetError(Harness.Field<Button>(login, "btnLogin"));
 
-            Harness.OnUi(() => Click(login, "btnLogin_Click"));
-            Assert.Equal("Please enter your user name.", Harness.OnUi(() => Field<ErrorProvider>(fields, "error").GetError(Field<TextBox>(fields, "txtUsername"))));
+            Harness.OnUi(() => Harness.Click(login, "btnLogin_Click"));
+            Assert.Equal("Please enter your user name.", Harness.OnUi(() => Harness.Field<ErrorProvider>(fields, "error").GetError(Harness.Field<TextBox>(fields, "txtUsername"))));
             Assert.Null(_com.GetAccounts());
 
             Harness.OnUi(() =>
@@ -70,7 +69,7 @@ namespace GalleMex.Tests
                 fields.Username = "alice";
                 fields.Password = "wrong";
                 fields.ServerAddress = Harness.Server;
-                Click(login, "btnLogin_Click");
+                Harness.Click(login, "btnLogin_Click");
             });
             Assert.Equal("Unable to log in to BridaNix.", Harness.OnUi(error));
             Assert.NotEqual(DialogResult.OK, login.DialogResult);
@@ -78,8 +77,8 @@ namespace GalleMex.Tests
             Harness.OnUi(() =>
             {
                 fields.Password = "alice123";
-                Field<CheckBox>(fields, "chkRememberMe").Checked = true;
-                Click(login, "btnLogin_Click");
+                Harness.Field<CheckBox>(fields, "chkRememberMe").Checked = true;
+                Harness.Click(login, "btnLogin_Click");
             });
             Assert.Equal(DialogResult.OK, login.DialogResult);
             var saved = XDocument.Load(FilePaths.Accounts).Root.Element("Account");
@@ -112,17 +111,17 @@ namespace GalleMex.Tests
         {
             SignInAndRun("alice");
             var manage = OpenManageAccounts();
-            var list = Field<HyperList>(manage, "hyperList1");
+            var list = Harness.Field<HyperList>(manage, "hyperList1");
             Assert.Equal(new[] { "+1 5550101x101", "+1 5550102x102" },
-                Harness.OnUi(() => Field<DataGridView>(list.items.Single(), "gridVoipAccounts").Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[2].Value).ToArray()));
+                Harness.OnUi(() => Harness.Field<DataGridView>(list.items.Single(), "gridVoipAccounts").Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[2].Value).ToArray()));
 
             // Empty fields, a wrong password and an account already signed in are refused.
-            Harness.OnUi(() => Click(manage, "btnAddAccount_Click"));
+            Harness.OnUi(() => Harness.Click(manage, "btnAddAccount_Click"));
             var add = manage.AddAccount;
-            var fields = Field<ctrlBridaNixLogin>(add, "trackLogin");
-            Func<string> error = () => Field<ErrorProvider>(add, "error").GetError(Field<Button>(add, "btnAdd"));
-            Harness.OnUi(() => Click(add, "btnAdd_Click"));
-            Assert.Equal("Please enter your user name.", Harness.OnUi(() => Field<ErrorProvider>(fields, "error").GetError(Field<TextBox>(fields, "txtUsername"))));
+            var fields = Harness.Field<ctrlBridaNixLogin>(add, "trackLogin");
+            Func<string> error = () => Harness.Field<ErrorProvider>(add, "error").GetError(Harness.Field<Button>(add, "btnAdd"));
+            Harness.OnUi(() => Harness.Click(add, "btnAdd_Click"));
+            Assert.Equal("Please enter your user name.", Harness.OnUi(() => Harness.Field<ErrorProvider>(fields, "error").GetError(Harness.Field<TextBox>(fields, "txtUsername"))));
             foreach (var user in new[] { "bob:wrong", "ALICE:alice123" })
             {
                 Harness.OnUi(() =>
@@ -130,7 +129,7 @@ namespace GalleMex.Tests
                     fields.Username = user.Split(':')[0];
                     fields.Password = user.Split(':')[1];
                     fields.ServerAddress = Harness.Server;
-                    Click(add, "btnAdd_Click");
+                    Harness.Click(add, "btnAdd_Click");
                 });
                 Assert.Equal("Unable to add BridaNix account.", Harness.OnUi(error));
                 Assert.Single(_com.GetAccounts());
@@ -140,7 +139,7 @@ namespace GalleMex.Tests
             {
                 fields.Username = "bob";
                 fields.Password = "bob123";
-                Click(add, "btnAdd_Click");
+                Harness.Click(add, "btnAdd_Click");
             });
             Assert.True(add.IsDisposed);
             Assert.Equal(2, list.items.Count);
@@ -148,14 +147,14 @@ namespace GalleMex.Tests
             // Remove alice, remember bob, OK.
             Harness.OnUi(() =>
             {
-                Field<CheckBox>(list.items[0], "chkSelected").Checked = true;
-                Click(manage, "btnRemoveAccount_Click");
-                Field<CheckBox>(list.items.Single(), "chkRememberMe").Checked = true;
+                Harness.Field<CheckBox>(list.items[0], "chkSelected").Checked = true;
+                Harness.Click(manage, "btnRemoveAccount_Click");
+                Harness.Field<CheckBox>(list.items.Single(), "chkRememberMe").Checked = true;
             });
-            Harness.OnUi(() => Click(manage, "btnOk_Click"));
+            Harness.OnUi(() => Harness.Click(manage, "btnOk_Click"));
             Assert.Equal("bob", _com.GetAccounts().Single().Username);
             Assert.Equal(new[] { "bob" }, SavedUsers());
-            Assert.Null(Field<frmManageAccounts>(_com.MainForm, "manageAccounts"));
+            Assert.Null(Harness.Field<frmManageAccounts>(_com.MainForm, "manageAccounts"));
         }
 
         [Fact]
@@ -171,23 +170,23 @@ namespace GalleMex.Tests
                 var manage = OpenManageAccounts();
                 Harness.OnUi(() =>
                 {
-                    foreach (var item in Field<HyperList>(manage, "hyperList1").items)
-                        Field<CheckBox>(item, "chkSelected").Checked = true;
-                    Click(manage, "btnRemoveAccount_Click");
+                    foreach (var item in Harness.Field<HyperList>(manage, "hyperList1").items)
+                        Harness.Field<CheckBox>(item, "chkSelected").Checked = true;
+                    Harness.Click(manage, "btnRemoveAccount_Click");
                 });
                 // OK shows the sign-in modally, so the click is not waited for.
-                manage.BeginInvoke(new MethodInvoker(() => Click(manage, "btnOk_Click")));
+                manage.BeginInvoke(new MethodInvoker(() => Harness.Click(manage, "btnOk_Click")));
                 Assert.True(Harness.WaitFor(() => Application.OpenForms.Cast<Form>().Any(f => f is frmLogin && f.Visible)));
                 var login = Application.OpenForms.Cast<Form>().OfType<frmLogin>().Single();
                 Assert.Null(_com.MainForm);
 
                 Harness.OnUi(() =>
                 {
-                    var fields = Field<ctrlBridaNixLogin>(login, "trackLogin");
+                    var fields = Harness.Field<ctrlBridaNixLogin>(login, "trackLogin");
                     fields.Username = "alice";
                     fields.Password = "alice123";
                     fields.ServerAddress = Harness.Server;
-                    Click(login, "btnLogin_Click");
+                    Harness.Click(login, "btnLogin_Click");
                 });
                 Assert.True(Harness.WaitFor(() => _com.MainForm != null && _com.MainForm.Visible));
                 Assert.Equal("alice", _com.GetAccounts().Single().Username);
@@ -212,14 +211,14 @@ namespace GalleMex.Tests
             Assert.Same(window, _com.MainForm);
 
             var bob = _com.GetAccounts().Single();
-            var cores = bob.GetVoipAccounts().Select(v => Field<object>(v.Phone, "_core")).ToList();
+            var cores = bob.GetVoipAccounts().Select(v => Harness.Field<object>(v.Phone, "_core")).ToList();
             bob.RememberMe = true;
             File.Delete(FilePaths.Settings);
             Harness.OnUi(() => _com.ShutDown());
 
             Assert.Equal(new[] { "bob" }, SavedUsers());
             Assert.True(File.Exists(FilePaths.Settings));
-            Assert.All(cores, core => Assert.True(Field<bool>(core, "_regUnregistering")));
+            Assert.All(cores, core => Assert.True(Harness.Field<bool>(core, "_regUnregistering")));
             var services = new BridaNixServices();
             services.Init(Harness.Server);
             Assert.True(Harness.WaitFor(() => services.Login("bob", "bob123", out _).All(l => !l.IsAvailable), 5000));
@@ -286,7 +285,7 @@ namespace GalleMex.Tests
             return Harness.OnUi(() =>
             {
                 _com.MainForm.ManageAccounts();
-                return Field<frmManageAccounts>(_com.MainForm, "manageAccounts");
+                return Harness.Field<frmManageAccounts>(_com.MainForm, "manageAccounts");
             });
         }
 
@@ -297,19 +296,6 @@ namespace GalleMex.Tests
                 stream.Position = from;
                 return new StreamReader(stream).ReadToEnd();
             }
-        }
-
-        /// <summary>
-        /// Runs Program.Main on a thread of its own, as the process's main thread would.
-        /// </summary>
-        internal static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
-        }
-
-        internal static void Click(object owner, string handler)
-        {
-            owner.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, new object[] { null, EventArgs.Empty });
         }
     }
 }

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using GalleMex.BridaNix_Connection;
@@ -20,7 +19,6 @@ namespace GalleMex.Tests
     /// </summary>
     public abstract class CallTestBase : IDisposable
     {
-        private const BindingFlags Any = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
         private static readonly Random Digits = new Random();
         private static readonly BridaNixServices Services = new BridaNixServices();
 
@@ -65,26 +63,9 @@ namespace GalleMex.Tests
             Form.AsyncUpdateEverything();
         }
 
-        internal static object Get(object target, string name)
-        {
-            var type = target.GetType();
-            while (type.GetField(name, Any) == null && type.GetProperty(name, Any) == null)
-                type = type.BaseType;
-            var field = type.GetField(name, Any);
-            return field != null ? field.GetValue(target) : type.GetProperty(name, Any).GetValue(target);
-        }
-
-        /// <summary>
-        /// A user's action on a form: its private handler, run on the form's own thread.
-        /// </summary>
-        internal static void Click(Control form, string handler, EventArgs e = null)
-        {
-            form.Invoke(new MethodInvoker(() => form.GetType().GetMethod(handler, Any).Invoke(form, new object[] { form, e ?? EventArgs.Empty })));
-        }
-
         internal void Click(string handler, EventArgs e = null)
         {
-            Click(Form, handler, e);
+            Harness.Click(Form, handler, e);
         }
 
         internal void Type(string text)
@@ -95,7 +76,7 @@ namespace GalleMex.Tests
 
         internal void SetDial(string number)
         {
-            Harness.OnUi(() => ((TextBox)Get(Form, "txtDial")).Text = number);
+            Harness.OnUi(() => ((TextBox)Harness.Field(Form, "txtDial")).Text = number);
         }
 
         /// <summary>
@@ -105,7 +86,7 @@ namespace GalleMex.Tests
         {
             Harness.OnUi(() =>
             {
-                var list = (ListView)Get(Form, "lvAccounts");
+                var list = (ListView)Harness.Field(Form, "lvAccounts");
                 list.SelectedIndices.Clear();
                 list.Items[row].Selected = true;
             });
@@ -116,14 +97,14 @@ namespace GalleMex.Tests
             Form.AsyncUpdateEverything();
             return Harness.OnUi(() =>
             {
-                var lines = (ComboBox)Get(Form, "ddSelectedLine");
+                var lines = (ComboBox)Harness.Field(Form, "ddSelectedLine");
                 return lines.Items.Cast<object>().Select(lines.GetItemText).ToArray();
             });
         }
 
         internal string ButtonText(string button)
         {
-            return Harness.OnUi(() => ((Control)Get(Form, button)).Text);
+            return Harness.OnUi(() => ((Control)Harness.Field(Form, button)).Text);
         }
 
         internal static T OpenForm<T>() where T : Form
@@ -149,9 +130,9 @@ namespace GalleMex.Tests
         internal static bool Answered(SoftPhone phone, int line)
         {
             var id = phone.CallSessions[line].getSessionId();
-            var dialogs = (IDictionary)Get(Get(phone, "_core"), "_dialogs");
-            lock (Get(Get(phone, "_core"), "_lock"))
-                return dialogs.Values.Cast<object>().Any(d => (int)Get(d, "Id") == id && (bool)Get(d, "Answered"));
+            var dialogs = (IDictionary)Harness.Field(Harness.Field(phone, "_core"), "_dialogs");
+            lock (Harness.Field(Harness.Field(phone, "_core"), "_lock"))
+                return dialogs.Values.Cast<object>().Any(d => (int)Harness.Field(d, "Id") == id && (bool)Harness.Field(d, "Answered"));
         }
 
         internal static CallLogInfo[] Logs(string user, string password, int userId)
@@ -167,7 +148,7 @@ namespace GalleMex.Tests
         /// </summary>
         internal static Process Caller(SoftPhone phone, string options, string scenario = "-sn uac")
         {
-            var port = (int)Get(Get(phone, "_core"), "_localPort");
+            var port = (int)Harness.Field(Harness.Field(phone, "_core"), "_localPort");
             var sipp = new Process
             {
                 StartInfo = new ProcessStartInfo("sipp", scenario + " -s 1001 -i 127.0.0.1 127.0.0.1:" + port + " -m 1 -nostdin " + options)
@@ -211,7 +192,7 @@ namespace GalleMex.Tests
                 Assert.True(Harness.WaitFor(() => Com.GetAccounts()[1].GetVoipAccounts()[0].Phone.IsConnected));
                 Form.AsyncUpdateEverything();
 
-                var rows = Harness.OnUi(() => ((ListView)Get(Form, "lvAccounts")).Items.Cast<ListViewItem>()
+                var rows = Harness.OnUi(() => ((ListView)Harness.Field(Form, "lvAccounts")).Items.Cast<ListViewItem>()
                     .Select(i => string.Join("|", i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text))).ToArray());
                 Assert.Equal(new[] { "BridaNix|101|Available", "BridaNix|102|Available", "BridaNix|201|Available" }, rows);
                 Assert.Equal(new[] { "Line 1: Available", "Line 2: Available" }, DropDown());
@@ -237,11 +218,11 @@ namespace GalleMex.Tests
         {
             var number = Number("5557301");
             SetDial("");
-            Harness.OnUi(() => ((TabControl)Get(Form, "tabMain")).SelectedIndex = 0);
+            Harness.OnUi(() => ((TabControl)Harness.Field(Form, "tabMain")).SelectedIndex = 0);
             Type(number);
             // Personal calls are on for 101, so Enter asks which kind of call.
             Form.BeginInvoke(new MethodInvoker(() => Click("frmCommunicator_KeyPress", new KeyPressEventArgs('\r'))));
-            Click(OpenForm<frmCallSelector>(), "btnSTCall_Click");
+            Harness.Click(OpenForm<frmCallSelector>(), "btnSTCall_Click");
 
             Assert.True(Harness.WaitFor(() => Answered(Phone(0), 0)));
             Assert.Matches(@"^Line 1: In Call \(\d\d:\d\d\)$", DropDown()[0]);
@@ -258,7 +239,7 @@ namespace GalleMex.Tests
             var before = Harness.ServerRequests("IncomingCall=True, ");
             var caller = Caller(Phone(1), "-d 1000");
 
-            Click(OpenForm<frmIncomingCall>(), "btnAnswer_Click");
+            Harness.Click(OpenForm<frmIncomingCall>(), "btnAnswer_Click");
 
             Assert.Equal(0, ExitCode(caller));
             // Filed, then deleted at the hang-up as shorter than the line's minimum.
@@ -311,10 +292,10 @@ namespace GalleMex.Tests
             Assert.Equal("Mute", ButtonText("btnMute"));
 
             // Line 2 in the drop-down holds the call on line 1; line 1 again takes it back.
-            Harness.OnUi(() => ((ComboBox)Get(Form, "ddSelectedLine")).SelectedIndex = 1);
+            Harness.OnUi(() => ((ComboBox)Harness.Field(Form, "ddSelectedLine")).SelectedIndex = 1);
             Click("ddSelectedLine_SelectionChangeCommitted");
             Assert.Equal(new[] { "On Hold", "Available" }, DropDown().Select(l => Regex.Match(l, @": ([^(]*)").Groups[1].Value.Trim()));
-            Harness.OnUi(() => ((ComboBox)Get(Form, "ddSelectedLine")).SelectedIndex = 0);
+            Harness.OnUi(() => ((ComboBox)Harness.Field(Form, "ddSelectedLine")).SelectedIndex = 0);
             Click("ddSelectedLine_SelectionChangeCommitted");
             Assert.StartsWith("Line 1: In Call (", DropDown()[0]);
 

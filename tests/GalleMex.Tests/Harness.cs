@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using GalleMex.BridaNix_Connection;
@@ -19,6 +20,8 @@ namespace GalleMex.Tests
     {
         public static readonly string Server = "http://127.0.0.1:8080/";
         public static int MessageBoxesClosed;
+
+        private const BindingFlags Any = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
 
         private static Form _ui;
 
@@ -74,6 +77,31 @@ namespace GalleMex.Tests
                     Interlocked.Increment(ref MessageBoxesClosed);
                 }
             }
+        }
+
+        /// <summary>
+        /// A private field or property of the object, also one its base classes declare.
+        /// </summary>
+        internal static object Field(object owner, string name)
+        {
+            var type = owner.GetType();
+            while (type.GetField(name, Any) == null && type.GetProperty(name, Any) == null)
+                type = type.BaseType;
+            var field = type.GetField(name, Any);
+            return field != null ? field.GetValue(owner) : type.GetProperty(name, Any).GetValue(owner);
+        }
+
+        internal static T Field<T>(object owner, string name)
+        {
+            return (T)Field(owner, name);
+        }
+
+        /// <summary>
+        /// A user's action: the private event handler, run on the UI thread as the control would.
+        /// </summary>
+        internal static void Click(object owner, string handler, EventArgs e = null, object sender = null)
+        {
+            OnUi(() => owner.GetType().GetMethod(handler, Any).Invoke(owner, new[] { sender ?? owner, e ?? EventArgs.Empty }));
         }
 
         public static void OnUi(Action action)

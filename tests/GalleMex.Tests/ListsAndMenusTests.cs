@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
@@ -22,7 +21,6 @@ namespace GalleMex.Tests
     /// </summary>
     public class ListsAndMenusTests : IDisposable
     {
-        private const BindingFlags Any = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
         private readonly Communicator _com;
 
         public ListsAndMenusTests()
@@ -45,22 +43,9 @@ namespace GalleMex.Tests
         private BridaNixAccount Alice => _com.SelectedTrackAccount;
         private SoftPhone Phone => _com.GetSelectedVoipAccount().Phone;
 
-        private static object Field(object owner, string name)
-        {
-            return owner.GetType().GetField(name, Any).GetValue(owner);
-        }
-
-        /// <summary>
-        /// Runs a private event handler on the UI thread, as the control would.
-        /// </summary>
-        private static void Click(object owner, string handler, object sender = null)
-        {
-            Harness.OnUi(() => owner.GetType().GetMethod(handler, Any).Invoke(owner, new[] { sender ?? owner, EventArgs.Empty }));
-        }
-
         private void SelectTab(string tab)
         {
-            Harness.OnUi(() => ((TabControl)Field(Main, "tabMain")).SelectedTab = (TabPage)Field(Main, tab));
+            Harness.OnUi(() => ((TabControl)Harness.Field(Main, "tabMain")).SelectedTab = (TabPage)Harness.Field(Main, tab));
         }
 
         /// <summary>
@@ -68,12 +53,12 @@ namespace GalleMex.Tests
         /// </summary>
         private List<HyperListItemBase> Rows(string list)
         {
-            return Harness.OnUi(() => ((HyperList)Field(Main, list)).items.OrderBy(r => r.Top).ToList());
+            return Harness.OnUi(() => ((HyperList)Harness.Field(Main, list)).items.OrderBy(r => r.Top).ToList());
         }
 
         private static string Text(Control row, string label)
         {
-            return Harness.OnUi(() => ((Control)Field(row, label)).Text);
+            return Harness.OnUi(() => ((Control)Harness.Field(row, label)).Text);
         }
 
         private string LineStatus(int line)
@@ -116,14 +101,14 @@ namespace GalleMex.Tests
 
             Assert.True(Harness.WaitFor(() => Rows("hlMyCallLogs").Any(r => Text(r, "lblSubject") == "Call from 5551002")));
             var rows = Rows("hlMyCallLogs");
-            var logs = rows.Select(r => (CallLogInfo)Field(r, "_log")).ToList();
+            var logs = rows.Select(r => (CallLogInfo)Harness.Field(r, "_log")).ToList();
             Assert.Contains(logs, l => l.Subject == "Call with 5551001" && l.DateStart.ToUniversalTime() < DateTime.UtcNow.AddDays(-1));
             Assert.DoesNotContain(logs, l => l.CallLogID == 3); // bob's, the data's third log
             var row = rows.First(r => Text(r, "lblSubject") == "Call from 5551002");
             Assert.Equal("5551002", Text(row, "lblCallNumber"));
 
             // The row's Edit hands its log id to MyCallLogsEdit, which opens this URL.
-            var id = ((CallLogInfo)Field(row, "_log")).CallLogID.ToString();
+            var id = ((CallLogInfo)Harness.Field(row, "_log")).CallLogID.ToString();
             var page = Fetch(Alice.BuildTrackUrl(TrackUrl.EditCallLog, new Dictionary<string, string> { { "%CALLLOGID%", id } }));
             Assert.Contains("Handshake valid: signed in as alice", page);
             Assert.Contains("<h2>Call log " + id + "</h2>", page);
@@ -145,9 +130,9 @@ namespace GalleMex.Tests
             Assert.Equal(new[] { "5557012", "5557011" }, rows.Take(2).Select(r => Text(r, "lblNumber")));
             Assert.InRange(DateTime.Parse(Text(rows[0], "lblDate")), DateTime.Now.AddMinutes(-2), DateTime.Now);
             Assert.Matches(@"^00:0\d$", Text(rows[0], "lblDuration"));
-            Assert.Equal(Pixels(Properties.Resources.Outgoing), Harness.OnUi(() => Pixels(((PictureBox)Field(rows[0], "picType")).Image)));
+            Assert.Equal(Pixels(Properties.Resources.Outgoing), Harness.OnUi(() => Pixels(((PictureBox)Harness.Field(rows[0], "picType")).Image)));
 
-            Click(rows[1], "btnCall_Click");
+            Harness.Click(rows[1], "btnCall_Click");
             Assert.StartsWith("In Call", LineStatus(Phone.currentLine));
             Assert.Equal("5557011", Phone.GetPhoneNumberForLine(Phone.currentLine));
             HangUp();
@@ -169,7 +154,7 @@ namespace GalleMex.Tests
             Assert.Equal(new[] { "Front Desk 5551000", "Carol Field 5551001", "Dan Moss 5551002" },
                 rows.Select(r => Text(r, "lblName") + " " + Text(r, "lblPhoneNumber")));
 
-            Click(rows[2], "btnCall_Click");
+            Harness.Click(rows[2], "btnCall_Click");
             Assert.StartsWith("In Call", LineStatus(Phone.currentLine));
             Assert.Equal("5551002", Phone.GetPhoneNumberForLine(Phone.currentLine));
             HangUp();
@@ -184,7 +169,7 @@ namespace GalleMex.Tests
             {
                 SelectTab("tabContacts");
                 Assert.True(Harness.WaitFor(() => Rows("hlContacts").Count >= 3));
-                Click(Rows("hlContacts")[1], "btnCall_Click");
+                Harness.Click(Rows("hlContacts")[1], "btnCall_Click");
 
                 Assert.Equal(1, phone.currentLine);
                 Assert.Equal("5551001", phone.GetPhoneNumberForLine(1));
@@ -211,11 +196,11 @@ namespace GalleMex.Tests
 
             try
             {
-                Assert.True(AskUntil(() => Click(Main, "unavailableToolStripMenuItem_Click"), () => EveryLine("Unavailable")));
+                Assert.True(AskUntil(() => Harness.Click(Main, "unavailableToolStripMenuItem_Click"), () => EveryLine("Unavailable")));
             }
             finally
             {
-                Assert.True(AskUntil(() => Click(Main, "availableToolStripMenuItem_Click"), () => EveryLine("Available")));
+                Assert.True(AskUntil(() => Harness.Click(Main, "availableToolStripMenuItem_Click"), () => EveryLine("Available")));
             }
         }
 
@@ -225,7 +210,7 @@ namespace GalleMex.Tests
         /// </summary>
         private bool EveryLine(string status)
         {
-            return Harness.OnUi(() => ((ListView)Field(Main, "lvAccounts")).Items.Cast<ListViewItem>().All(i => i.SubItems[2].Text == status)
+            return Harness.OnUi(() => ((ListView)Harness.Field(Main, "lvAccounts")).Items.Cast<ListViewItem>().All(i => i.SubItems[2].Text == status)
                 && _com.GetAccounts().SelectMany(a => a.GetVoipAccounts()).SelectMany(l => l.GetLineStatuses()).All(l => l.LineStatus == status));
         }
 
@@ -234,14 +219,14 @@ namespace GalleMex.Tests
         {
             frmVoipSelector selector = null;
             Assert.True(AskUntil(() => Harness.Get("notify?user=alice&type=PlaceCall&number=5557014"),
-                () => (selector = Harness.OnUi(() => Application.OpenForms.OfType<frmVoipSelector>().FirstOrDefault(f => Field(f, "_account") == Alice))) != null));
-            var lines = (ListBox)Field(selector, "lstLines");
+                () => (selector = Harness.OnUi(() => Application.OpenForms.OfType<frmVoipSelector>().FirstOrDefault(f => Harness.Field(f, "_account") == Alice))) != null));
+            var lines = (ListBox)Harness.Field(selector, "lstLines");
             Assert.Equal(new[] { "BridaNix +1 5550101x101", "BridaNix +1 5550102x102" }, Harness.OnUi(() => lines.Items.Cast<string>().ToArray()));
 
             try
             {
                 Harness.OnUi(() => lines.SelectedIndex = 1);
-                Click(selector, "btnCall_Click");
+                Harness.Click(selector, "btnCall_Click");
 
                 Assert.Equal("102", _com.GetSelectedVoipAccount().Credentials.PublicPhoneExtension);
                 Assert.StartsWith("In Call", LineStatus(Phone.currentLine));
@@ -262,21 +247,21 @@ namespace GalleMex.Tests
         [Fact]
         public void SpeakerSliderSetsEveryPhonesVolume()
         {
-            var slider = (TrackBar)Field(Main, "tbSpeakerVolume");
+            var slider = (TrackBar)Harness.Field(Main, "tbSpeakerVolume");
             var before = GlobalSettings.Get().PlaybackVolume;
             try
             {
                 Harness.OnUi(() => slider.Value = 77);
-                Click(Main, "tbSpeakerVolume_Scroll");
+                Harness.Click(Main, "tbSpeakerVolume_Scroll");
 
                 Assert.All(_com.GetAccounts().SelectMany(a => a.GetVoipAccounts()),
-                    line => Assert.Equal(77, (int)Field(Field(line.Phone, "_core"), "_speakerVolume")));
+                    line => Assert.Equal(77, (int)Harness.Field(Harness.Field(line.Phone, "_core"), "_speakerVolume")));
                 Assert.Equal(77, GlobalSettings.Get().PlaybackVolume);
             }
             finally
             {
                 Harness.OnUi(() => slider.Value = before);
-                Click(Main, "tbSpeakerVolume_Scroll");
+                Harness.Click(Main, "tbSpeakerVolume_Scroll");
             }
         }
 
@@ -290,11 +275,11 @@ namespace GalleMex.Tests
                 {
                     var box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
                     if (box != null)
-                        return (string)Field(box, "msgbox_text");
+                        return (string)Harness.Field(box, "msgbox_text");
                 }
                 return null;
             });
-            Click(Main, "aboutToolStripMenuItem_Click");
+            Harness.Click(Main, "aboutToolStripMenuItem_Click");
 
             Assert.Equal("BridaNix Communicator 1.0.0.0\n© 2003-" + DateTime.Now.Year + " EvbeDex Inc.\nhttp://www.evbedex.example", await shown);
             Assert.Contains("BridaNix Communicator help", Fetch(Alice.BuildTrackUrl(TrackUrl.Help)));
@@ -303,13 +288,13 @@ namespace GalleMex.Tests
         [Fact]
         public void TrayIconShowsTheWindowAndItsMenuSwitchesLines()
         {
-            var icon = (NotifyIcon)Field(_com, "_icon");
+            var icon = (NotifyIcon)Harness.Field(_com, "_icon");
             Assert.True(icon != null && icon.Visible);
             Harness.OnUi(() => Main.Hide());
-            Click(_com, "_icon_Click");
+            Harness.Click(_com, "_icon_Click");
             Assert.True(Harness.OnUi(() => Main.Visible));
 
-            Click(_com, "ContextMenu_Popup", icon.ContextMenu);
+            Harness.Click(_com, "ContextMenu_Popup", sender: icon.ContextMenu);
             var menu = icon.ContextMenu.MenuItems.Cast<MenuItem>().ToList();
             Assert.Equal(new[] { "-", "Settings", "Accounts", "-", "Exit" }, menu.Skip(_com.GetAccounts().Count).Select(m => m.Text));
             var account = menu[_com.GetAccounts().IndexOf(Alice)];
@@ -320,7 +305,7 @@ namespace GalleMex.Tests
             var phone = Alice.GetVoipAccounts()[1].Phone;
             try
             {
-                Click(_com, "Line_Click", account.MenuItems[1].MenuItems[1]);
+                Harness.Click(_com, "Line_Click", sender: account.MenuItems[1].MenuItems[1]);
                 Assert.Equal(1, phone.currentLine);
             }
             finally
@@ -333,7 +318,7 @@ namespace GalleMex.Tests
         public void ToastPoolReusesAClosedToastAndKeepsTheOthers()
         {
             var notifier = _com.Notifier;
-            var toasts = (frmIncomingCall[])Field(notifier, "_notifications");
+            var toasts = (frmIncomingCall[])Harness.Field(notifier, "_notifications");
             var phone = Alice.GetVoipAccounts()[0].Phone.phoneId;
             Guid first = Guid.NewGuid(), second = Guid.NewGuid(), third = Guid.NewGuid();
             Action<Guid> ring = call => notifier.AddNotification("Incoming call", 0, phone, "", "BridaNix", "+1 5550101x101", call, "5557021");
