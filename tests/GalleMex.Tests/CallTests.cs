@@ -20,12 +20,10 @@ namespace GalleMex.Tests
     public abstract class CallTestBase : IDisposable
     {
         private static readonly Random Digits = new Random();
-        private static readonly BridaNixServices Services = new BridaNixServices();
+        internal static readonly BridaNixServices Services = new BridaNixServices();
 
         static CallTestBase()
         {
-            // Made before any test opens a page: under Mono a client made after Process.Start(url)
-            // finds no endpoints in the configuration.
             Services.Init(Harness.Server);
         }
 
@@ -149,9 +147,14 @@ namespace GalleMex.Tests
         internal static Process Caller(SoftPhone phone, string options, string scenario = "-sn uac")
         {
             var port = (int)Harness.Field(Harness.Field(phone, "_core"), "_localPort");
+            return Sipp(scenario + " -s 1001 -i 127.0.0.1 127.0.0.1:" + port + " -m 1 -nostdin " + options);
+        }
+
+        internal static Process Sipp(string arguments)
+        {
             var sipp = new Process
             {
-                StartInfo = new ProcessStartInfo("sipp", scenario + " -s 1001 -i 127.0.0.1 127.0.0.1:" + port + " -m 1 -nostdin " + options)
+                StartInfo = new ProcessStartInfo("sipp", arguments)
                 {
                     UseShellExecute = false,
                     RedirectStandardOutput = true,
@@ -165,6 +168,14 @@ namespace GalleMex.Tests
             sipp.BeginOutputReadLine();
             sipp.BeginErrorReadLine();
             return sipp;
+        }
+
+        /// <summary>
+        /// A sipp scenario of tests/GalleMex.Tests/sip.
+        /// </summary>
+        internal static string Scenario(string name)
+        {
+            return "-sf " + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "sip", name);
         }
 
         internal static int ExitCode(Process sipp)
@@ -270,6 +281,66 @@ namespace GalleMex.Tests
 
             Assert.False(Phone(0).CallSessions[0].getSessionState());
             Assert.Equal("Line 1: Available", DropDown()[0]);
+        }
+
+        [Fact]
+        public void BlindTransferToATypedNumberRefersTheCallAway()
+        {
+            ClickRow(1);
+            Com.Call(Number("5557304"), true);
+            Assert.True(Harness.WaitFor(() => Answered(Phone(1), 0)));
+
+            // The dialog comes up from the thread that fetched the contacts.
+            Form.BeginInvoke(new MethodInvoker(() => Click("btnTransfer_Click")));
+            var transfer = OpenForm<frmTransfer>();
+            Assert.Contains("Front Desk - 5551000", Harness.OnUi(() => ((ListBox)Harness.Field(transfer, "lstContacts")).Items.Cast<string>()));
+            transfer.Invoke(new MethodInvoker(() => ((TextBox)Harness.Field(transfer, "txtNumber")).Text = "5551000"));
+            Harness.Click(transfer, "btnTransfer_Click");
+
+            // The PBX accepts the REFER and ends the call on this line.
+            Assert.True(Harness.WaitFor(() => DropDown()[0] == "Line 1: Available"));
+            Assert.False(Harness.OnUi(() => transfer.Visible));
+        }
+
+        [Fact]
+        public void InfoInACallShowsAMessageAndAVoicemailNotifyABalloon()
+        {
+            var boxes = Harness.MessageBoxesClosed;
+            var caller = Caller(Phone(1), "", Scenario("caller-events.xml"));
+
+            Harness.Click(OpenForm<frmIncomingCall>(), "btnAnswer_Click");
+
+            Assert.Equal(0, ExitCode(caller));
+            Assert.True(Harness.WaitFor(() => Harness.MessageBoxesClosed > boxes));
+            Assert.Contains(Harness.OnUi(() => Application.OpenForms.Cast<Form>().Select(f => f.Text).ToList()),
+                text => text.EndsWith("\n2 new voicemail messages."));
+        }
+
+        [Fact]
+        public void LostRegistrationReconnectsTheSavedAccounts()
+        {
+            var credentials = Services.Login("alice", "alice123", out _)[1];
+            credentials.SipPort = 5062;
+            credentials.VoipAccountGuid = Guid.NewGuid();
+            var line = new SIPAccount(credentials, Harness.Server, Alice);
+            var registrar = Sipp(Scenario("registrar-drops.xml") + " -i 127.0.0.1 -p 5062 -m 1 -nostdin");
+            Alice.RememberMe = true;
+            var signIns = Harness.ServerRequests("GetVoipSettings alice");
+            var form = Form;
+            try
+            {
+                line.Init();
+
+                Assert.Equal(0, ExitCode(registrar));
+                // Program.Reconnect shuts down, signs the saved accounts in again and runs anew.
+                Assert.True(Harness.WaitFor(() => Harness.ServerRequests("GetVoipSettings alice") == signIns + 1));
+                Assert.True(Harness.WaitFor(() => Com.MainForm != null && Com.MainForm != form));
+                Assert.True(Harness.WaitFor(() => Alice.GetVoipAccounts().All(s => s.Phone.IsConnected)));
+            }
+            finally
+            {
+                line.ShutDown();
+            }
         }
 
         [Fact]

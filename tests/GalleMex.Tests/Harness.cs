@@ -4,6 +4,7 @@ using System.Linq;
 using System.Net;
 using System.Reflection;
 using System.Threading;
+using System.Web.Util;
 using System.Windows.Forms;
 using GalleMex.BridaNix_Connection;
 using Xunit;
@@ -31,6 +32,11 @@ namespace GalleMex.Tests
             // account, and a test process signs in many times; Mono's web stack waits for a free
             // pool thread while it holds its connection lock.
             ThreadPool.SetMinThreads(64, 64);
+            // In a second AppDomain, as xunit runs the tests, Mono's HttpUtility reads its encoder
+            // from the web configuration, which then replaces this domain's App.config: every WCF
+            // client made after the program's first URL would find no endpoints. The program runs
+            // in the first domain, where this does not happen.
+            HttpEncoder.Current = new HttpEncoder();
             // The UI thread may not touch this class's statics while this constructor runs.
             var ready = new ManualResetEvent(false);
             Form ui = null;
@@ -97,11 +103,16 @@ namespace GalleMex.Tests
         }
 
         /// <summary>
-        /// A user's action: the private event handler, run on the UI thread as the control would.
+        /// A user's action: the private event handler, run on the thread of the owner's window (a
+        /// dialog the program shows from a worker thread has its own) as the control would.
         /// </summary>
         internal static void Click(object owner, string handler, EventArgs e = null, object sender = null)
         {
-            OnUi(() => owner.GetType().GetMethod(handler, Any).Invoke(owner, new[] { sender ?? owner, e ?? EventArgs.Empty }));
+            Action click = () => owner.GetType().GetMethod(handler, Any).Invoke(owner, new[] { sender ?? owner, e ?? EventArgs.Empty });
+            if (owner is Control window && window.IsHandleCreated)
+                window.Invoke(click);
+            else
+                OnUi(click);
         }
 
         public static void OnUi(Action action)
@@ -139,16 +150,6 @@ namespace GalleMex.Tests
         {
             using (var reader = new StreamReader(new FileStream(Environment.GetEnvironmentVariable("BRIDANIX_SERVER_LOG"), FileMode.Open, FileAccess.Read, FileShare.ReadWrite)))
                 return reader.ReadToEnd().Split('\n').Count(line => line.Contains(text));
-        }
-
-        /// <summary>
-        /// The URLs the program opened in the browser: tests/run points BROWSER at a script that
-        /// writes each one to this file.
-        /// </summary>
-        public static string[] OpenedUrls()
-        {
-            var file = Environment.GetEnvironmentVariable("GALLEMEX_OPENED");
-            return File.Exists(file) ? File.ReadAllLines(file) : new string[0];
         }
 
         /// <summary>

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Drawing;
 using System.Linq;
 using System.Threading;
@@ -30,6 +31,8 @@ namespace GalleMex.Tests
             if (_com.version == null)
             {
                 _com.version = typeof(Communicator).Assembly.GetName().Version;
+                Communicator.waveOutGetVolume(IntPtr.Zero, out uint ringer);
+                GlobalSettings.Get().RingerVolume = (ushort)ringer / 6553;
                 _com.SaveSettings(GlobalSettings.Get());
             }
         }
@@ -262,6 +265,93 @@ namespace GalleMex.Tests
             {
                 Harness.OnUi(() => slider.Value = before);
                 Harness.Click(Main, "tbSpeakerVolume_Scroll");
+            }
+        }
+
+        private static T Open<T>() where T : Form
+        {
+            return Harness.OnUi(() => Application.OpenForms.OfType<T>().Single());
+        }
+
+        [Fact]
+        public void SettingsOkSavesTheSettingsFileAndSendsThemToThePhones()
+        {
+            var before = GlobalSettings.Get();
+            Harness.Click(Main, "settingsToolStripMenuItem_Click");
+            var settings = Open<frmSettings>();
+            try
+            {
+                Harness.OnUi(() =>
+                {
+                    ((CheckBox)Harness.Field(settings, "chkAEC")).Checked = false;
+                    ((CheckBox)Harness.Field(settings, "chkOnTop")).Checked = true;
+                    ((TrackBar)Harness.Field(settings, "tbMicVolume")).Value = 123;
+                    ((TrackBar)Harness.Field(settings, "tbRingerVolume")).Value = 5;
+                });
+                Harness.Click(settings, "btnOk_Click");
+
+                var file = File.ReadAllText(FilePaths.Settings);
+                Assert.Contains("<AEC>False</AEC>", file);
+                Assert.Contains("<RecordingVolume>123</RecordingVolume>", file);
+                Assert.Contains("<AlwaysOnTop>True</AlwaysOnTop>", file);
+                Assert.All(_com.GetAccounts().SelectMany(a => a.GetVoipAccounts()).Select(line => Harness.Field(line.Phone, "_core")), core =>
+                {
+                    Assert.Equal(PortSIP.EC_MODES.EC_NONE, Harness.Field(core, "_ecMode"));
+                    Assert.Equal(123, Harness.Field(core, "_micVolume"));
+                });
+                Communicator.waveOutGetVolume(IntPtr.Zero, out uint ringer);
+                Assert.Equal(0x7FFD7FFDu, ringer);
+                Assert.True(Harness.OnUi(() => Main.TopMost));
+                Assert.False(Harness.OnUi(() => settings.Visible));
+            }
+            finally
+            {
+                _com.SaveSettings(before);
+                _com.PublishSettingsToPhones();
+                Harness.OnUi(() => Main.TopMost = false);
+            }
+        }
+
+        [Fact]
+        public void CodecsOkSavesTheOrderForTheNextStartAndDefaultRestoresIt()
+        {
+            CodecSettings.LoadSettings();
+            Harness.Click(Main, "settingsToolStripMenuItem_Click");
+            var settings = Open<frmSettings>();
+            try
+            {
+                Harness.Click(settings, "btnCodecs_Click");
+                var codecs = Open<frmSettings_Codecs>();
+                var enabled = (ListBox)Harness.Field(codecs, "lstCodecsEnabled");
+                var available = (ListBox)Harness.Field(codecs, "lstCodecsAvailable");
+                var expected = CodecSettings.Get().enabledCodecs.Select(c => c.name).ToList();
+                expected.Reverse(0, 2);
+                expected.Add(CodecSettings.Get().availableCodecs[0].name);
+                expected.RemoveAt(0);
+
+                // Lower the first, enable the first available one, disable the one now on top.
+                Harness.OnUi(() => enabled.SelectedIndex = 0);
+                Harness.Click(codecs, "btnLower_Click");
+                Harness.OnUi(() => available.SelectedIndex = 0);
+                Harness.Click(codecs, "btnRight_Click");
+                Harness.OnUi(() => enabled.SelectedIndex = 0);
+                Harness.Click(codecs, "btnLeft_Click");
+                Harness.Click(codecs, "btnOK_Click");
+
+                // As the next start reads them.
+                CodecSettings.LoadSettings();
+                Assert.Equal(expected, CodecSettings.Get().enabledCodecs.Select(c => c.name));
+
+                Harness.Click(settings, "btnCodecs_Click");
+                codecs = Open<frmSettings_Codecs>();
+                Harness.Click(codecs, "btnDefault_Click");
+                Harness.Click(codecs, "btnOK_Click");
+                CodecSettings.LoadSettings();
+                Assert.Equal(new[] { "PCMU", "PCMA", "G722", "G729", "G723" }, CodecSettings.Get().enabledCodecs.Select(c => c.name));
+            }
+            finally
+            {
+                Harness.OnUi(() => settings.Close());
             }
         }
 
