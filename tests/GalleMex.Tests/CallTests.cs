@@ -259,6 +259,24 @@ namespace GalleMex.Tests
         }
 
         [Fact]
+        public void IncomingCallRejectedOrWhileUnavailableIsBusyAndOneCancelledWhileRingingIsMissed()
+        {
+            var recentFile = string.Format(FilePaths.RecentCalls, Phone(1).phoneId);
+            var caller = Caller(Phone(1), "", Scenario("caller-busy.xml"));
+            Harness.Click(OpenForm<frmIncomingCall>(), "btnReject_Click");
+            Assert.Equal(0, ExitCode(caller));
+
+            Alice.SwapAvailability(false);
+            Assert.Equal(0, ExitCode(Caller(Phone(1), "", Scenario("caller-busy.xml"))));
+            Alice.SwapAvailability(true);
+
+            Func<int> missed = () => File.Exists(recentFile) ? Regex.Matches(File.ReadAllText(recentFile), "MISSED").Count : 0;
+            var before = missed();
+            Assert.Equal(0, ExitCode(Caller(Phone(1), "", Scenario("caller-cancels.xml"))));
+            Assert.True(Harness.WaitFor(() => missed() == before + 1));
+        }
+
+        [Fact]
         public void PersonalCallFromTheArrowMenuFilesNoCallLog()
         {
             var number = Number("5557302");
@@ -284,6 +302,25 @@ namespace GalleMex.Tests
         }
 
         [Fact]
+        public void HangUpAfterTheMinimumEndsTheCallLogAndUploadsTheRecordingUnderTheNumber()
+        {
+            var number = Number("5557305");
+            SetDial(number);
+            Form.AsyncUpdateEverything();
+            Click("TrackMenuClick");
+            Assert.True(Harness.WaitFor(() => Answered(Phone(0), 0) && Phone(0).CallLogIDs[0] != -1));
+            var id = Phone(0).CallLogIDs[0];
+            // Longer than the line's minimum call log length of 3 seconds.
+            System.Threading.Thread.Sleep(3500);
+            Form.AsyncUpdateEverything();
+            Assert.Equal("Hang Up", ButtonText("btnCall"));
+            Click("btnCall2_Click");
+
+            Assert.True(Harness.WaitFor(() => Harness.ServerRequests("ModifyCallLog alice -> 0, call log " + id + ": DateEnd=") == 1));
+            Assert.True(Harness.WaitFor(() => Harness.ServerRequests("StoreCallRecording alice -> 0, call log " + id + ", Call[" + number + "][") == 1));
+        }
+
+        [Fact]
         public void BlindTransferToATypedNumberRefersTheCallAway()
         {
             ClickRow(1);
@@ -300,6 +337,32 @@ namespace GalleMex.Tests
             // The PBX accepts the REFER and ends the call on this line.
             Assert.True(Harness.WaitFor(() => DropDown()[0] == "Line 1: Available"));
             Assert.False(Harness.OnUi(() => transfer.Visible));
+        }
+
+        [Fact]
+        public void AttendedTransferOffersTheOtherBusyLineAndReplacesItsCall()
+        {
+            ClickRow(1);
+            var first = Number("5557306");
+            Com.Call(first, true);
+            Assert.True(Harness.WaitFor(() => Answered(Phone(1), 0)));
+            Harness.OnUi(() => ((ComboBox)Harness.Field(Form, "ddSelectedLine")).SelectedIndex = 1);
+            Click("ddSelectedLine_SelectionChangeCommitted");
+            Com.Call(Number("5557307"), true);
+            Assert.True(Harness.WaitFor(() => Answered(Phone(1), 1)));
+            Form.AsyncUpdateEverything();
+
+            Form.BeginInvoke(new MethodInvoker(() => Click("btnTransfer_Click")));
+            var transfer = OpenForm<frmTransfer>();
+            var lines = (ListBox)Harness.Field(transfer, "lstLines");
+            Assert.Equal(new[] { "Line 1: On Hold" }, Harness.OnUi(() => lines.Items.Cast<string>().Select(l => l.Split('(')[0].Trim()).ToArray()));
+            transfer.Invoke(new MethodInvoker(() => lines.SelectedIndex = 0));
+            Harness.Click(transfer, "btnAttended_Click");
+
+            // The PBX accepts the REFER that replaces line 1's call, and ends the call on line 2.
+            Assert.True(Harness.WaitFor(() => DropDown()[1] == "Line 2: Available"));
+            Assert.True(Harness.WaitFor(() => File.ReadAllText(Path.Combine(GlobalSettings.GetLogPath(), DateTime.Now.ToString("yyyy.MM.dd") + "-TransferModal.log"))
+                .Contains("Attended transfer to line 1 (" + first + "). Result: True")));
         }
 
         [Fact]
