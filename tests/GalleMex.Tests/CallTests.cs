@@ -90,6 +90,19 @@ namespace GalleMex.Tests
             });
         }
 
+        /// <summary>
+        /// A line picked in the drop-down; in one step, so that the window's refresh does not put
+        /// the current line back in between.
+        /// </summary>
+        internal void PickLine(int line)
+        {
+            Harness.OnUi(() =>
+            {
+                ((ComboBox)Harness.Field(Form, "ddSelectedLine")).SelectedIndex = line;
+                Click("ddSelectedLine_SelectionChangeCommitted");
+            });
+        }
+
         internal string[] DropDown()
         {
             Form.AsyncUpdateEverything();
@@ -346,8 +359,7 @@ namespace GalleMex.Tests
             var first = Number("5557306");
             Com.Call(first, true);
             Assert.True(Harness.WaitFor(() => Answered(Phone(1), 0)));
-            Harness.OnUi(() => ((ComboBox)Harness.Field(Form, "ddSelectedLine")).SelectedIndex = 1);
-            Click("ddSelectedLine_SelectionChangeCommitted");
+            PickLine(1);
             Com.Call(Number("5557307"), true);
             Assert.True(Harness.WaitFor(() => Answered(Phone(1), 1)));
             Form.AsyncUpdateEverything();
@@ -390,6 +402,8 @@ namespace GalleMex.Tests
             Alice.RememberMe = true;
             var signIns = Harness.ServerRequests("GetVoipSettings alice");
             var form = Form;
+            // Once sipp listens on the port (5062 is 13C6 in the kernel's table).
+            Assert.True(Harness.WaitFor(() => File.ReadAllText("/proc/net/udp").Contains(":13C6 ")));
             try
             {
                 line.Init();
@@ -426,11 +440,9 @@ namespace GalleMex.Tests
             Assert.Equal("Mute", ButtonText("btnMute"));
 
             // Line 2 in the drop-down holds the call on line 1; line 1 again takes it back.
-            Harness.OnUi(() => ((ComboBox)Harness.Field(Form, "ddSelectedLine")).SelectedIndex = 1);
-            Click("ddSelectedLine_SelectionChangeCommitted");
+            PickLine(1);
             Assert.Equal(new[] { "On Hold", "Available" }, DropDown().Select(l => Regex.Match(l, @": ([^(]*)").Groups[1].Value.Trim()));
-            Harness.OnUi(() => ((ComboBox)Harness.Field(Form, "ddSelectedLine")).SelectedIndex = 0);
-            Click("ddSelectedLine_SelectionChangeCommitted");
+            PickLine(0);
             Assert.StartsWith("Line 1: In Call (", DropDown()[0]);
 
             Assert.Equal("Hang Up", ButtonText("btnCall"));
