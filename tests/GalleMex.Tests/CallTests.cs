@@ -9,6 +9,7 @@ using GalleMex.BridaNix_Connection;
 using GalleMex.CallLogService;
 using GalleMex.Data;
 using GalleMex.Forms;
+using GalleMex.Logging;
 using Xunit;
 
 namespace GalleMex.Tests
@@ -116,13 +117,6 @@ namespace GalleMex.Tests
         internal string ButtonText(string button)
         {
             return Harness.OnUi(() => ((Control)Harness.Field(Form, button)).Text);
-        }
-
-        internal static T OpenForm<T>() where T : Form
-        {
-            T form = null;
-            Harness.WaitFor(() => (form = Harness.OnUi(() => Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible))) != null);
-            return form;
         }
 
         /// <summary>
@@ -246,7 +240,7 @@ namespace GalleMex.Tests
             Type(number);
             // Personal calls are on for 101, so Enter asks which kind of call.
             Form.BeginInvoke(new MethodInvoker(() => Click("frmCommunicator_KeyPress", new KeyPressEventArgs('\r'))));
-            Harness.Click(OpenForm<frmCallSelector>(), "btnSTCall_Click");
+            Harness.Click(Harness.OpenForm<frmCallSelector>(), "btnSTCall_Click");
 
             Assert.True(Harness.WaitFor(() => Answered(Phone(0), 0)));
             Assert.Matches(@"^Line 1: In Call \(\d\d:\d\d\)$", DropDown()[0]);
@@ -263,7 +257,7 @@ namespace GalleMex.Tests
             var before = Harness.ServerRequests("IncomingCall=True, ");
             var caller = Caller(Phone(1), "-d 1000");
 
-            Harness.Click(OpenForm<frmIncomingCall>(), "btnAnswer_Click");
+            Harness.Click(Harness.OpenForm<frmIncomingCall>(), "btnAnswer_Click");
 
             Assert.Equal(0, ExitCode(caller));
             // Filed, then deleted at the hang-up as shorter than the line's minimum.
@@ -276,7 +270,7 @@ namespace GalleMex.Tests
         {
             var recentFile = string.Format(FilePaths.RecentCalls, Phone(1).phoneId);
             var caller = Caller(Phone(1), "", Scenario("caller-busy.xml"));
-            Harness.Click(OpenForm<frmIncomingCall>(), "btnReject_Click");
+            Harness.Click(Harness.OpenForm<frmIncomingCall>(), "btnReject_Click");
             Assert.Equal(0, ExitCode(caller));
 
             Alice.SwapAvailability(false);
@@ -342,8 +336,8 @@ namespace GalleMex.Tests
 
             // The dialog comes up from the thread that fetched the contacts.
             Form.BeginInvoke(new MethodInvoker(() => Click("btnTransfer_Click")));
-            var transfer = OpenForm<frmTransfer>();
-            Assert.Contains("Front Desk - 5551000", Harness.OnUi(() => ((ListBox)Harness.Field(transfer, "lstContacts")).Items.Cast<string>()));
+            var transfer = Harness.OpenForm<frmTransfer>();
+            Assert.Contains("Front Desk - 5551000", (string[])transfer.Invoke(new Func<string[]>(() => ((ListBox)Harness.Field(transfer, "lstContacts")).Items.Cast<string>().ToArray())));
             transfer.Invoke(new MethodInvoker(() => ((TextBox)Harness.Field(transfer, "txtNumber")).Text = "5551000"));
             Harness.Click(transfer, "btnTransfer_Click");
 
@@ -365,15 +359,15 @@ namespace GalleMex.Tests
             Form.AsyncUpdateEverything();
 
             Form.BeginInvoke(new MethodInvoker(() => Click("btnTransfer_Click")));
-            var transfer = OpenForm<frmTransfer>();
+            var transfer = Harness.OpenForm<frmTransfer>();
             var lines = (ListBox)Harness.Field(transfer, "lstLines");
-            Assert.Equal(new[] { "Line 1: On Hold" }, Harness.OnUi(() => lines.Items.Cast<string>().Select(l => l.Split('(')[0].Trim()).ToArray()));
+            Assert.Equal(new[] { "Line 1: On Hold" }, (string[])transfer.Invoke(new Func<string[]>(() => lines.Items.Cast<string>().Select(l => l.Split('(')[0].Trim()).ToArray())));
             transfer.Invoke(new MethodInvoker(() => lines.SelectedIndex = 0));
             Harness.Click(transfer, "btnAttended_Click");
 
             // The PBX accepts the REFER that replaces line 1's call, and ends the call on line 2.
             Assert.True(Harness.WaitFor(() => DropDown()[1] == "Line 2: Available"));
-            Assert.True(Harness.WaitFor(() => File.ReadAllText(Path.Combine(GlobalSettings.GetLogPath(), DateTime.Now.ToString("yyyy.MM.dd") + "-TransferModal.log"))
+            Assert.True(Harness.WaitFor(() => File.ReadAllText(Harness.Field<string>(LogHelper.TransferLogger, "_filePath"))
                 .Contains("Attended transfer to line 1 (" + first + "). Result: True")));
         }
 
@@ -383,7 +377,7 @@ namespace GalleMex.Tests
             var boxes = Harness.MessageBoxesClosed;
             var caller = Caller(Phone(1), "", Scenario("caller-events.xml"));
 
-            Harness.Click(OpenForm<frmIncomingCall>(), "btnAnswer_Click");
+            Harness.Click(Harness.OpenForm<frmIncomingCall>(), "btnAnswer_Click");
 
             Assert.Equal(0, ExitCode(caller));
             Assert.True(Harness.WaitFor(() => Harness.MessageBoxesClosed > boxes));

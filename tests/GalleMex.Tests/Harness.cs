@@ -115,6 +115,16 @@ namespace GalleMex.Tests
                 OnUi(click);
         }
 
+        /// <summary>
+        /// The program's window of this type, once it is up.
+        /// </summary>
+        internal static T OpenForm<T>() where T : Form
+        {
+            T form = null;
+            WaitFor(() => (form = OnUi(() => Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible))) != null);
+            return form;
+        }
+
         public static void OnUi(Action action)
         {
             _ui.Invoke(action);

@@ -268,17 +268,12 @@ namespace GalleMex.Tests
             }
         }
 
-        private static T Open<T>() where T : Form
-        {
-            return Harness.OnUi(() => Application.OpenForms.OfType<T>().Single());
-        }
-
         [Fact]
         public void SettingsOkSavesTheSettingsFileAndSendsThemToThePhones()
         {
             var before = GlobalSettings.Get();
             Harness.Click(Main, "settingsToolStripMenuItem_Click");
-            var settings = Open<frmSettings>();
+            var settings = Harness.OpenForm<frmSettings>();
             try
             {
                 Harness.OnUi(() =>
@@ -317,11 +312,11 @@ namespace GalleMex.Tests
         {
             CodecSettings.LoadSettings();
             Harness.Click(Main, "settingsToolStripMenuItem_Click");
-            var settings = Open<frmSettings>();
+            var settings = Harness.OpenForm<frmSettings>();
             try
             {
                 Harness.Click(settings, "btnCodecs_Click");
-                var codecs = Open<frmSettings_Codecs>();
+                var codecs = Harness.OpenForm<frmSettings_Codecs>();
                 var enabled = (ListBox)Harness.Field(codecs, "lstCodecsEnabled");
                 var available = (ListBox)Harness.Field(codecs, "lstCodecsAvailable");
                 var expected = CodecSettings.Get().enabledCodecs.Select(c => c.name).ToList();
@@ -343,7 +338,7 @@ namespace GalleMex.Tests
                 Assert.Equal(expected, CodecSettings.Get().enabledCodecs.Select(c => c.name));
 
                 Harness.Click(settings, "btnCodecs_Click");
-                codecs = Open<frmSettings_Codecs>();
+                codecs = Harness.OpenForm<frmSettings_Codecs>();
                 Harness.Click(codecs, "btnDefault_Click");
                 Harness.Click(codecs, "btnOK_Click");
                 CodecSettings.LoadSettings();
