@@ -539,9 +539,8 @@ namespace GalleMex
         }
 
         /// <summary>
-        /// The selection falls back to 0 only when the removed entry was the selected one. Removing
-        /// an entry before the selected one shifts the list under SelectedAccount without adjusting
-        /// it.
+        /// The selection falls back to 0 when the removed entry was the selected one, and moves down
+        /// with the selected entry when an entry before it is removed.
         /// </summary>
         public void RemoveTrackAccount(int index)
         {
@@ -551,6 +550,8 @@ namespace GalleMex
                 _accounts.RemoveAt(index);
                 if (index == SelectedAccount)
                     SelectedAccount = 0;
+                else if (index < SelectedAccount)
+                    SelectedAccount--;
             }
 
             // Once the last account is gone, everything is torn down and the login dialog is shown

@@ -99,7 +99,6 @@ namespace GalleMex.Forms
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(96F, 96F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
-            this.ClientSize = new System.Drawing.Size(270, 118);
             this.ControlBox = false;
             this.Controls.Add(this.btnReject);
             this.Controls.Add(this.btnPersonal);
@@ -111,6 +110,9 @@ namespace GalleMex.Forms
             this.Name = "frmIncomingCall";
             this.ShowInTaskbar = false;
             this.Text = "Incoming Call";
+            // Set after Text: without a control box, Mono counts the caption in the window's size only
+            // when the form has a text at that moment.
+            this.ClientSize = new System.Drawing.Size(270, 118);
             this.TopMost = true;
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmIncomingCall_FormClosing);
             this.ResumeLayout(false);

@@ -54,6 +54,7 @@ namespace GalleMex.Forms
             // 
             // lblNumber
             // 
+            this.lblNumber.AutoSize = true;
             this.lblNumber.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.lblNumber.Location = new System.Drawing.Point(61, 12);
             this.lblNumber.Name = "lblNumber";

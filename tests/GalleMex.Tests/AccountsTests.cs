@@ -144,7 +144,8 @@ namespace GalleMex.Tests
             Assert.True(add.IsDisposed);
             Assert.Equal(2, list.items.Count);
 
-            // Remove alice, remember bob, OK.
+            // With bob selected, remove alice before him, remember bob, OK.
+            Harness.OnUi(() => _com.ChangeTrackAccounts(1));
             Harness.OnUi(() =>
             {
                 Harness.Field<CheckBox>(list.items[0], "chkSelected").Checked = true;
@@ -155,6 +156,16 @@ namespace GalleMex.Tests
             Assert.Equal("bob", _com.GetAccounts().Single().Username);
             Assert.Equal(new[] { "bob" }, SavedUsers());
             Assert.Null(Harness.Field<frmManageAccounts>(_com.MainForm, "manageAccounts"));
+
+            // Bob stays the selected account, and the Call button reaches the PBX from his line.
+            Assert.Equal(0, _com.SelectedAccount);
+            var phone = _com.GetAccounts().Single().GetVoipAccounts().Single().Phone;
+            Assert.True(Harness.WaitFor(() => phone.IsConnected));
+            Harness.OnUi(() => Harness.Field<TextBox>(_com.MainForm, "txtDial").Text = "5554444");
+            _com.MainForm.AsyncUpdateEverything();
+            Harness.Click(_com.MainForm, "btnCall2_Click");
+            Assert.True(Harness.WaitFor(() => CallTestBase.Answered(phone, 0)));
+            Harness.OnUi(() => _com.HangUp());
         }
 
         [Fact]

@@ -67,10 +67,17 @@ namespace GalleMex.Tests
             Harness.Click(Form, handler, e);
         }
 
+        /// <summary>
+        /// Keys typed at a user's pace: under Mono a key tone played again before it ended (one
+        /// SoundPlayer playing twice at once) can crash the process in ALSA.
+        /// </summary>
         internal void Type(string text)
         {
             foreach (var c in text)
+            {
                 Click("frmCommunicator_KeyPress", new KeyPressEventArgs(c));
+                System.Threading.Thread.Sleep(100);
+            }
         }
 
         internal void SetDial(string number)
