@@ -164,7 +164,7 @@ namespace GalleMex.Tests
             Harness.OnUi(() => Harness.Field<TextBox>(_com.MainForm, "txtDial").Text = "5554444");
             _com.MainForm.AsyncUpdateEverything();
             Harness.Click(_com.MainForm, "btnCall2_Click");
-            Assert.True(Harness.WaitFor(() => CallTestBase.Answered(phone, 0)));
+            Assert.True(Harness.WaitFor(() => CallTestBase.Answered(phone, 0) && phone.CallLogIDs[0] != -1));
             Harness.OnUi(() => _com.HangUp());
         }
 
