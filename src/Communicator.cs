@@ -35,6 +35,7 @@ namespace GalleMex
         private ToastNotifier _notifier;
         private GlobalSettings _settings;
         private SoundHandler _sounds;
+        private Thread _refreshWorker;
         public Version version;
 
         private Communicator()
@@ -141,7 +142,7 @@ namespace GalleMex
                             {
                                 LogHelper.ErrorLogger.Add("UpdateLineAvail", LogLevels.Normal);
                                 LogHelper.ErrorLogger.AddExceptiuon(ex);
-                                LogHelper.CommunicatorLogger.Flush();
+                                LogHelper.ErrorLogger.Flush();
                             }
                         }));
                 Debugging.Checkpoint();
@@ -373,8 +374,12 @@ namespace GalleMex
                 MainForm.Show();
                 //SynchronizationContext is used to refresh all the UI from any other thread.
                 Program.uiContext = new WindowsFormsSynchronizationContext();
-                var refreshWorker = new Thread(RefreshControls) { IsBackground = true };
-                refreshWorker.Start();
+                // One refresh thread serves every Run: it reads MainForm each time.
+                if (_refreshWorker == null)
+                {
+                    _refreshWorker = new Thread(RefreshControls) { IsBackground = true };
+                    _refreshWorker.Start();
+                }
 
             }
             catch (Exception ex)
@@ -500,8 +505,8 @@ namespace GalleMex
 
         /// <summary>
         /// Username and server are matched case-insensitively. An existing entry that is already
-        /// logged in is refused. One that is not logged in is re-initialised instead of being
-        /// duplicated, and in that case nothing is saved. A new account is kept and saved only if
+        /// logged in is refused. One that is not logged in takes the new password and Remember me
+        /// and is re-initialised instead of being duplicated, and in that case nothing is saved. A new account is kept and saved only if
         /// its Init succeeds.
         /// </summary>
         public bool AddTrackAccount(string username, string password, string serverAddress, bool rememberMe)
@@ -521,6 +526,8 @@ namespace GalleMex
                             return false;
                         }
 
+                        account.Password = password;
+                        account.RememberMe = rememberMe;
                         return account.Init(1);
                     }
                 }
@@ -659,9 +666,9 @@ namespace GalleMex
             try
             {
 
-                // Whatever is on the current line is toggled to hold before the selection switches
-                // to the account and SIP phone that own the incoming call.
-                ToggleHold();
+                // Whatever is on the current line is put on hold (a held call stays held) before the
+                // selection switches to the account and SIP phone that own the incoming call.
+                _accounts[SelectedAccount].Disable();
 
                 var accountIndex = 0;
                 foreach (var account in _accounts)

@@ -83,11 +83,15 @@ namespace GalleMex
 		}
 
 		/// <summary>
-		/// Replaces the shared instance without taking SettingsLock.
+		/// Replaces the shared instance under SettingsLock, so a save or load in progress finishes
+		/// with one instance first.
 		/// </summary>
 		public static void SetSettings( GlobalSettings newSettings )
 		{
-			_settings = newSettings;
+			lock (SettingsLock)
+			{
+				_settings = newSettings;
+			}
 		}
 
 		public static void LoadSettings()
@@ -110,15 +114,18 @@ namespace GalleMex
 								switch (xmlReader.Name.ToLowerInvariant())
 								{
 									case "recordingdevice":
-										// Advances from the start tag to its text node; an empty
-										// element leaves Value empty, which bool.Parse and
-										// int.Parse reject with an exception that leaves
-										// LoadSettings.
-										xmlReader.Read();
+										// Advances from the start tag to its text node. A device
+										// saved empty is an empty element with no text node, so
+										// the reader stays on it and its Value is empty; for the
+										// other elements an empty value is rejected by bool.Parse
+										// and int.Parse with an exception that leaves LoadSettings.
+										if (!xmlReader.IsEmptyElement)
+											xmlReader.Read();
 										settings.SelectedRecordingDevice = xmlReader.Value;
 										break;
 									case "playbackdevice":
-										xmlReader.Read();
+										if (!xmlReader.IsEmptyElement)
+											xmlReader.Read();
 										settings.SelectedPlaybackDevice = xmlReader.Value;
 										break;
 									case "aec":

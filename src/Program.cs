@@ -137,22 +137,27 @@ namespace GalleMex
 						// stays, so Exit can be attached more than once.
 						com._exitWorker += Exit;
 
-						if (com.Init() != 0)
+						// The sign-in builds the splash, the toasts and maybe the login form, so it
+						// runs on the UI thread, as a reconnect does.
+						uiContext.Post( state =>
 						{
-							uiContext.Post( runResumeDelegate, 0 );
-						}
-						else
-						{
-                            var login = new frmLogin();
-						    if (login.ShowDialog() == DialogResult.OK)
-						    {
-						        uiContext.Post( runResumeDelegate, 0 );
-						    }
-						    else
-						    {
-						        Exit();
-						    }
-						}
+							if (com.Init() != 0)
+							{
+								uiContext.Post( runResumeDelegate, 0 );
+							}
+							else
+							{
+								var login = new frmLogin();
+								if (login.ShowDialog() == DialogResult.OK)
+								{
+									uiContext.Post( runResumeDelegate, 0 );
+								}
+								else
+								{
+									Exit();
+								}
+							}
+						}, 0 );
 						break;
 					// Suspend only shuts the communicator down; Resume rebuilds and runs it again.
 					case PowerModes.Suspend:

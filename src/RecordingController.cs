@@ -67,15 +67,15 @@ namespace GalleMex
 				return;
 			}
 
+			// The slot is copied now, so a new AddCall on this line before the thread runs does not
+			// change the date and personal flag used.
+			RecordingInfo recording = recordings[line];
 			Thread upload = new Thread(
 				() =>
 				{
 					try
 					{
-						// The lambda reads the slot when the thread runs, not when it was created;
-						// a new AddCall on this line before then changes the date and personal
-						// flag used.
-						UploadFile(callLogID, recordings[line].dateStarted, recordings[line].isPersonal);
+						UploadFile(callLogID, recording.dateStarted, recording.isPersonal);
 					}
 					catch (Exception e)
 					{

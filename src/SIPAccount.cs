@@ -108,7 +108,12 @@ namespace GalleMex
 				{
 					if (stream != null)
 					{
-						Logo = Image.FromStream( stream );
+						// An image read from a stream needs the stream for as long as it lives, so the
+						// logo is a copy that holds its own pixels.
+						using (var image = Image.FromStream( stream ))
+						{
+							Logo = new Bitmap( image );
+						}
 					}
 				}
 			}

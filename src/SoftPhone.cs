@@ -170,7 +170,8 @@ namespace GalleMex
 
         public CallInfo[] GetRecentCalls()
         {
-            return _recentCalls.ToArray();
+            lock (_recentCallsLock)
+                return _recentCalls.ToArray();
         }
        
 
@@ -913,7 +914,8 @@ namespace GalleMex
                 // Measured on the local clock from when the call was added, so ringing time
                 // counts. For example, a call added at 10:00:00 and closed at 10:02:05 gives 125.
                 ent._duration = (int)(DateTime.Now - ent._startDate).TotalSeconds;
-                _recentCalls.Add(ent);
+                lock (_recentCallsLock)
+                    _recentCalls.Add(ent);
 
                 var t = new Thread(() =>
                 {
@@ -935,6 +937,8 @@ namespace GalleMex
                 // returns before the reset at the end, but it already holds -1.
                 if (ent._duration < Account.Credentials.OptionsMinCallLogLength)
                 {
+                    if (CallLogIDs[line] == -1)
+                        return;
                     Account.DeleteCallLog(CallLogIDs[line]);
                     Communicator.Get().MainForm.ShowDeleteNotice(CallLogIDs[line], line);
                 }

@@ -102,10 +102,14 @@ namespace GalleMex
         {
             if (!canOut)
                 return;
-            // Stops only when the count reaches exactly zero.
+            // Clamped at zero as for the incoming ring, so an extra stop cannot leave the count
+            // negative and keep the next outgoing call from starting the loop.
             outPlayCount--;
-            if (outPlayCount == 0)
+            if (outPlayCount < 1)
+            {
+                outPlayCount = 0;
                 outplayer.Stop();
+            }
         }
 
         public void PlayDialSound(char key)
@@ -130,6 +134,7 @@ namespace GalleMex
 
             inplayer.Dispose();
             outplayer.Dispose();
+            clickPlayer.Dispose();
         }
 
         private void inplayer_LoadCompleted(object sender, AsyncCompletedEventArgs e)

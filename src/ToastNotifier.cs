@@ -37,11 +37,12 @@ namespace GalleMex
                 createNewForms = true;
 
             // A throwaway form is built only to learn the pop-up size, so the grid tracks the
-            // form's designed dimensions.
+            // form's designed dimensions; it is disposed once measured.
             frmIncomingCall temp = new frmIncomingCall(new Point());
             Screen screen = Screen.PrimaryScreen;
 
             _toastNotificationSize = temp.Size;
+            temp.Dispose();
             Point availableSpace = new Point(screen.WorkingArea.Width - _toastNotificationSize.Width,
                 screen.WorkingArea.Height - _toastNotificationSize.Height);
 

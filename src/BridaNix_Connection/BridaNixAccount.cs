@@ -172,6 +172,7 @@ namespace GalleMex.BridaNix_Connection
                 LogHelper.ErrorLogger.Add("STAccount - Init: ", LogLevels.Normal);
                 LogHelper.ErrorLogger.AddExceptiuon(e, LogLevels.Normal);
                 LogHelper.ErrorLogger.Flush();
+                frmLoadingSplash.CloseForm();
                 return false;
             }
         }
@@ -661,14 +662,29 @@ namespace GalleMex.BridaNix_Connection
                 Debugging.Checkpoint();
             }
 
-            Thread.Sleep(500);
-
             // The URL is built again each time so that an expired handshake is refreshed before
-            // the next request.
-            heartbeat = (HttpWebRequest)WebRequest.Create(BuildTrackUrl(TrackUrl.Heartbeat));
-            heartbeat.Method = "GET";
+            // the next request. While it cannot be built (the handshake fetch failed and
+            // BuildTrackUrl returned ""), it is tried again after the same pause.
+            bool rearmed = false;
+            while (!rearmed)
+            {
+                Thread.Sleep(500);
 
-            heartbeat.BeginGetResponse(new AsyncCallback(HeartbeatResult), heartbeat);
+                try
+                {
+                    heartbeat = (HttpWebRequest)WebRequest.Create(BuildTrackUrl(TrackUrl.Heartbeat));
+                    heartbeat.Method = "GET";
+
+                    heartbeat.BeginGetResponse(new AsyncCallback(HeartbeatResult), heartbeat);
+                    rearmed = true;
+                }
+                catch (Exception e)
+                {
+                    LogHelper.ErrorLogger.Add("STAccount - HeartbeatResult: ", LogLevels.Normal);
+                    LogHelper.ErrorLogger.AddExceptiuon(e, LogLevels.Normal);
+                    LogHelper.ErrorLogger.Flush();
+                }
+            }
         }
 
         #endregion

@@ -125,8 +125,8 @@ namespace GalleMex.BridaNix_Connection
                     userID = res.UserID;
 
                     // Settings are looked up by lower-cased keys. A missing key or an unparsable
-                    // value throws, and the catch then returns the credentials built so far, which
-                    // may be none.
+                    // value throws, and the catch then drops the credentials built so far, so a
+                    // failed login always returns none.
                     Dictionary<string, string> ls = Utility.LookupFromNamedSettingsLower(res.NamedSettings);
 
                     cred.OptionsAutoRecordCalls = bool.Parse(ls["options.autorecordcalls"]);
@@ -180,6 +180,8 @@ namespace GalleMex.BridaNix_Connection
                 LogHelper.ErrorLogger.Add("STService - Login: ", LogLevels.Normal);
                 LogHelper.ErrorLogger.AddExceptiuon(e, LogLevels.Normal);
                 LogHelper.ErrorLogger.Flush();
+                cres.Clear();
+                userID = -1;
 
                 Console.WriteLine(e.ToString());
             }

@@ -151,13 +151,13 @@ namespace GalleMex.Controls
 				{
 					fillBrush = new LinearGradientBrush(e.ClipRectangle, SystemColors.ButtonHighlight, CreateOffsetFillColor(-31, 20, 30), LinearGradientMode.Vertical);
 					e.Graphics.FillPath(fillBrush, outer);
-					e.Graphics.DrawPath(new Pen(SystemColors.Highlight), outer);
+					e.Graphics.DrawPath(SystemPens.Highlight, outer);
 				}
 				else if (_hoverButton & _downButton)
 				{
 					fillBrush = new LinearGradientBrush(e.ClipRectangle, SystemColors.ButtonHighlight, CreateOffsetFillColor(-71, -20, -10), LinearGradientMode.Vertical);
 					e.Graphics.FillPath(fillBrush, outer);
-					e.Graphics.DrawPath(new Pen(SystemColors.Highlight), outer);
+					e.Graphics.DrawPath(SystemPens.Highlight, outer);
 				}
 				// fillBrush is reused for the arrow highlight, so it is disposed here first.
 				if (fillBrush != null) fillBrush.Dispose();

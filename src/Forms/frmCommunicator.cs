@@ -97,7 +97,11 @@ namespace GalleMex.Forms
                 // Scales the list item heights by the screen DPI relative to 96. At 144 DPI the
                 // factor is 1.5, so call log items become 112 pixels and recent call and contact
                 // items 64.
-                float widthScaling = CreateGraphics().DpiY / 96.0f;
+                float widthScaling;
+                using (Graphics graphics = CreateGraphics())
+                {
+                    widthScaling = graphics.DpiY / 96.0f;
+                }
                 hlMyCallLogs.ItemHeight = (int)(75 * widthScaling);
                 hlRecentCalls.ItemHeight = (int)(43 * widthScaling);
                 hlContacts.ItemHeight = (int)(43 * widthScaling);
@@ -149,7 +153,6 @@ namespace GalleMex.Forms
             if ((keyData & Keys.Return) == Keys.Return)
             {
                 btnCall.Focus();
-                base.ProcessDialogKey(keyData);
             }
             return base.ProcessDialogKey(keyData);
         }
@@ -446,6 +449,7 @@ namespace GalleMex.Forms
             {
                 frmCallSelector call = new frmCallSelector(_callSelection);
                 call.ShowDialog();
+                call.Dispose();
             }
             else
             {
@@ -462,8 +466,9 @@ namespace GalleMex.Forms
         void frmCommunicator_FormClosing(object sender, FormClosingEventArgs e)
         {
             // The title bar close only hides the form, so the program keeps running in the
-            // background; only HardShutdown sets HardClose.
-            if (!HardClose)
+            // background; only HardShutdown sets HardClose. Windows closing the session is let
+            // through.
+            if (!HardClose && e.CloseReason != CloseReason.WindowsShutDown)
             {
                 Hide();
                 e.Cancel = true; //Dont really wanna exit
@@ -808,8 +813,12 @@ namespace GalleMex.Forms
                 }
             }
 
-            frmTransfer frm = new frmTransfer(contacts, inUseLines, com.GetSelectedVoipAccount().Phone);
-            frm.ShowDialog();
+            // The contacts arrive on the service's thread; the dialog belongs on the UI thread.
+            Invoke(new MethodInvoker(() =>
+            {
+                frmTransfer frm = new frmTransfer(contacts, inUseLines, com.GetSelectedVoipAccount().Phone);
+                frm.ShowDialog();
+            }));
         }
 
         private void aboutToolStripMenuItem_Click(object sender, EventArgs e)
@@ -847,9 +856,9 @@ namespace GalleMex.Forms
                 }
             }
             // The row index is the flat position across all accounts: the track account's start
-            // offset plus the SIP account index within it. With no rows this indexer throws, and
-            // the constructor's catch only logs it.
-            lvAccounts.Items[SelectedRow()].Selected = true;
+            // offset plus the SIP account index within it. With no rows nothing is selected.
+            if (lvAccounts.Items.Count > 0)
+                lvAccounts.Items[SelectedRow()].Selected = true;
             lvAccounts.Select();
             tabDial.Select();
             ChangeListViewHeight();

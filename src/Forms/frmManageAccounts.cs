@@ -145,6 +145,12 @@ namespace GalleMex.Forms
             int index = 0;
             foreach (HyperListItemBase item in hyperList1.items)
             {
+                // Accounts already marked for removal are not listed, so their indexes are
+                // skipped, as in PopulateAccountChanges.
+                while (removedAccountIndexes.Contains(index))
+                {
+                    index += 1;
+                }
                 if (item.IsSelected())
                 {
                     removedAccountIndexes.Add(index);

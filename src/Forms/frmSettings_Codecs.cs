@@ -210,10 +210,11 @@ namespace GalleMex.Forms
             enabledCodecs.RemoveAt(index);
             enabledCodecs.Insert(index - 1, codec);
 
-            // The selection follows the moved codec so the priority shown matches its new place.
-            lstCodecsEnabled.SelectedIndex -= 1;
-
             UpdateEnabledList();
+
+            // The selection follows the moved codec so the priority shown matches its new place.
+            // It is set after the rebind, which selects the first item.
+            lstCodecsEnabled.SelectedIndex = index - 1;
         }
 
         private void btnLower_Click(object sender, EventArgs e)
@@ -229,9 +230,9 @@ namespace GalleMex.Forms
             enabledCodecs.RemoveAt(index);
             enabledCodecs.Insert(index + 1, codec);
 
-            lstCodecsEnabled.SelectedIndex += 1;
-
             UpdateEnabledList();
+
+            lstCodecsEnabled.SelectedIndex = index + 1;
         }
 
         //Helper method for Enable/Disable buttons. Returns true if successful and false otherwise.

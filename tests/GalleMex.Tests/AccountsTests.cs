@@ -74,9 +74,19 @@ namespace GalleMex.Tests
             Assert.Equal("Unable to log in to BridaNix.", Harness.OnUi(error));
             Assert.NotEqual(DialogResult.OK, login.DialogResult);
 
+            // A server typed without http:// is refused too, and its splash does not stay up.
             Harness.OnUi(() =>
             {
                 fields.Password = "alice123";
+                fields.ServerAddress = "127.0.0.1:8080/";
+                Harness.Click(login, "btnLogin_Click");
+            });
+            Assert.Equal("Unable to log in to BridaNix.", Harness.OnUi(error));
+            Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is frmLoadingSplash);
+
+            Harness.OnUi(() =>
+            {
+                fields.ServerAddress = Harness.Server;
                 Harness.Field<CheckBox>(fields, "chkRememberMe").Checked = true;
                 Harness.Click(login, "btnLogin_Click");
             });
@@ -178,13 +188,18 @@ namespace GalleMex.Tests
             _com._exitWorker = () => { };
             try
             {
+                // One account removed, then the other.
                 var manage = OpenManageAccounts();
-                Harness.OnUi(() =>
+                var list = Harness.Field<HyperList>(manage, "hyperList1");
+                for (var removed = 1; removed <= 2; removed++)
                 {
-                    foreach (var item in Harness.Field<HyperList>(manage, "hyperList1").items)
-                        Harness.Field<CheckBox>(item, "chkSelected").Checked = true;
-                    Harness.Click(manage, "btnRemoveAccount_Click");
-                });
+                    Harness.OnUi(() =>
+                    {
+                        Harness.Field<CheckBox>(list.items[0], "chkSelected").Checked = true;
+                        Harness.Click(manage, "btnRemoveAccount_Click");
+                    });
+                    Assert.Equal(2 - removed, list.items.Count);
+                }
                 // OK shows the sign-in modally, so the click is not waited for.
                 manage.BeginInvoke(new MethodInvoker(() => Harness.Click(manage, "btnOk_Click")));
                 Assert.True(Harness.WaitFor(() => Application.OpenForms.Cast<Form>().Any(f => f is frmLogin && f.Visible)));

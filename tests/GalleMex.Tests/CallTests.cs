@@ -341,9 +341,11 @@ namespace GalleMex.Tests
             Com.Call(Number("5557304"), true);
             Assert.True(Harness.WaitFor(() => Answered(Phone(1), 0)));
 
-            // The dialog comes up from the thread that fetched the contacts.
+            // The contacts arrive on the thread that fetched them; the dialog comes up on the
+            // window's own thread.
             Form.BeginInvoke(new MethodInvoker(() => Click("btnTransfer_Click")));
             var transfer = Harness.OpenForm<frmTransfer>();
+            Assert.False(Harness.OnUi(() => transfer.InvokeRequired));
             Assert.Contains("Front Desk - 5551000", (string[])transfer.Invoke(new Func<string[]>(() => ((ListBox)Harness.Field(transfer, "lstContacts")).Items.Cast<string>().ToArray())));
             transfer.Invoke(new MethodInvoker(() => ((TextBox)Harness.Field(transfer, "txtNumber")).Text = "5551000"));
             Harness.Click(transfer, "btnTransfer_Click");

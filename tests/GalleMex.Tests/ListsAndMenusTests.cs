@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Drawing;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
@@ -197,6 +198,14 @@ namespace GalleMex.Tests
             Assert.Contains("<h2>New call log</h2>", newLog);
             Assert.Contains("<li>group: 1</li><li>agent: 101</li><li>VoipMode: true</li>", newLog);
 
+            // The server is out while the handshake is due: the heartbeat cannot build its URL,
+            // and goes on once the server answers again.
+            var services = Harness.Field<BridaNixServices>(Alice, "Services");
+            services.Init("http://127.0.0.1:9/");
+            typeof(BridaNixAccount).GetField("lastShook", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(Alice, DateTime.MinValue);
+            Thread.Sleep(1500);
+            services.Init(Harness.Server);
+
             try
             {
                 Assert.True(AskUntil(() => Harness.Click(Main, "unavailableToolStripMenuItem_Click"), () => EveryLine("Unavailable")));
@@ -298,6 +307,12 @@ namespace GalleMex.Tests
                 Assert.Equal(0x7FFD7FFDu, ringer);
                 Assert.True(Harness.OnUi(() => Main.TopMost));
                 Assert.False(Harness.OnUi(() => settings.Visible));
+
+                // Saved on a machine with no microphone, the playback device still reads back.
+                GlobalSettings.Get().SelectedRecordingDevice = "";
+                GlobalSettings.SaveSettings();
+                GlobalSettings.LoadSettings();
+                Assert.Equal("Default playback device", GlobalSettings.Get().SelectedPlaybackDevice);
             }
             finally
             {
