@@ -506,8 +506,8 @@ namespace GalleMex
         /// <summary>
         /// Username and server are matched case-insensitively. An existing entry that is already
         /// logged in is refused. One that is not logged in takes the new password and Remember me
-        /// and is re-initialised instead of being duplicated, and in that case nothing is saved. A new account is kept and saved only if
-        /// its Init succeeds.
+        /// and is re-initialised instead of being duplicated, and in that case nothing is saved. A
+        /// new account is kept and saved only if its Init succeeds.
         /// </summary>
         public bool AddTrackAccount(string username, string password, string serverAddress, bool rememberMe)
         {
