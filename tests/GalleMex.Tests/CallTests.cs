@@ -346,7 +346,7 @@ namespace GalleMex.Tests
             Form.BeginInvoke(new MethodInvoker(() => Click("btnTransfer_Click")));
             var transfer = Harness.OpenForm<frmTransfer>();
             Assert.False(Harness.OnUi(() => transfer.InvokeRequired));
-            Assert.Contains("Front Desk - 5551000", (string[])transfer.Invoke(new Func<string[]>(() => ((ListBox)Harness.Field(transfer, "lstContacts")).Items.Cast<string>().ToArray())));
+            Assert.Contains("Front Desk - 5551000", Harness.OnUi(() => ((ListBox)Harness.Field(transfer, "lstContacts")).Items.Cast<string>().ToArray()));
             transfer.Invoke(new MethodInvoker(() => ((TextBox)Harness.Field(transfer, "txtNumber")).Text = "5551000"));
             Harness.Click(transfer, "btnTransfer_Click");
 
@@ -370,7 +370,7 @@ namespace GalleMex.Tests
             Form.BeginInvoke(new MethodInvoker(() => Click("btnTransfer_Click")));
             var transfer = Harness.OpenForm<frmTransfer>();
             var lines = (ListBox)Harness.Field(transfer, "lstLines");
-            Assert.Equal(new[] { "Line 1: On Hold" }, (string[])transfer.Invoke(new Func<string[]>(() => lines.Items.Cast<string>().Select(l => l.Split('(')[0].Trim()).ToArray())));
+            Assert.Equal(new[] { "Line 1: On Hold" }, Harness.OnUi(() => lines.Items.Cast<string>().Select(l => l.Split('(')[0].Trim()).ToArray()));
             transfer.Invoke(new MethodInvoker(() => lines.SelectedIndex = 0));
             Harness.Click(transfer, "btnAttended_Click");
 
