@@ -109,7 +109,7 @@ namespace GalleMex
             catch (Exception ex)
             {
                 LogHelper.ErrorLogger.Add("AsyncUpdateControls: " , LogLevels.Normal);
-                LogHelper.ErrorLogger.AddExceptiuon(ex);
+                LogHelper.ErrorLogger.AddException(ex);
                 LogHelper.ErrorLogger.Flush();
             }
         }
@@ -141,7 +141,7 @@ namespace GalleMex
                             catch (Exception ex)
                             {
                                 LogHelper.ErrorLogger.Add("UpdateLineAvail", LogLevels.Normal);
-                                LogHelper.ErrorLogger.AddExceptiuon(ex);
+                                LogHelper.ErrorLogger.AddException(ex);
                                 LogHelper.ErrorLogger.Flush();
                             }
                         }));
@@ -241,7 +241,7 @@ namespace GalleMex
             catch (Exception ex)
             {
                 LogHelper.ErrorLogger.Add("Communicator - Init: " , LogLevels.Normal);
-                LogHelper.ErrorLogger.AddExceptiuon(ex);
+                LogHelper.ErrorLogger.AddException(ex);
                 LogHelper.ErrorLogger.Flush();
                 return 0;
             }
@@ -299,7 +299,7 @@ namespace GalleMex
             catch (Exception ex)
             {
                 LogHelper.ErrorLogger.Add("Communicator - Shutdown: ", LogLevels.Normal);
-                LogHelper.ErrorLogger.AddExceptiuon(ex);
+                LogHelper.ErrorLogger.AddException(ex);
                 LogHelper.ErrorLogger.Flush();
             }
         }
@@ -358,7 +358,7 @@ namespace GalleMex
             catch (Exception ex)
             {
                 LogHelper.ErrorLogger.Add("Communicator - InitIcon: ", LogLevels.Normal);
-                LogHelper.ErrorLogger.AddExceptiuon(ex);
+                LogHelper.ErrorLogger.AddException(ex);
                 LogHelper.ErrorLogger.Flush();
             }
         }
@@ -385,7 +385,7 @@ namespace GalleMex
             catch (Exception ex)
             {
                 LogHelper.ErrorLogger.Add("Communicator - Run: " , LogLevels.Normal);
-                LogHelper.ErrorLogger.AddExceptiuon(ex);
+                LogHelper.ErrorLogger.AddException(ex);
                 LogHelper.ErrorLogger.Flush();
             }
         }
@@ -692,7 +692,7 @@ namespace GalleMex
             catch (Exception ex)
             {
                 LogHelper.ErrorLogger.Add("Communicator - AnswerOnline: ", LogLevels.Normal);
-                LogHelper.ErrorLogger.AddExceptiuon(ex);
+                LogHelper.ErrorLogger.AddException(ex);
                 LogHelper.ErrorLogger.Flush();
             }
         }

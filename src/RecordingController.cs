@@ -80,7 +80,7 @@ namespace GalleMex
 					catch (Exception e)
 					{
 						LogHelper.ErrorLogger.Add("RecordingController - UploadRecording: ", LogLevels.Normal);
-						LogHelper.ErrorLogger.AddExceptiuon(e, LogLevels.Normal);
+						LogHelper.ErrorLogger.AddException(e, LogLevels.Normal);
 						LogHelper.ErrorLogger.Flush();
 					}
 				});
@@ -129,7 +129,7 @@ namespace GalleMex
 			catch (Exception e)
 			{
 				LogHelper.ErrorLogger.Add("RecordingController - UploadFile: ", LogLevels.Normal);
-				LogHelper.ErrorLogger.AddExceptiuon(e, LogLevels.Normal);
+				LogHelper.ErrorLogger.AddException(e, LogLevels.Normal);
 				LogHelper.ErrorLogger.Flush();
 			}
 		}

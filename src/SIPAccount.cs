@@ -120,7 +120,7 @@ namespace GalleMex
 			catch (Exception e)
 			{
 				LogHelper.ErrorLogger.Add("SipAccount - LoadLogo: ", LogLevels.Normal);
-				LogHelper.ErrorLogger.AddExceptiuon(e, LogLevels.Normal);
+				LogHelper.ErrorLogger.AddException(e, LogLevels.Normal);
 				LogHelper.ErrorLogger.Flush();
 			}
 		}

@@ -114,7 +114,7 @@ namespace GalleMex
             catch (Exception ex)
             {
                 ErrorLogger.Add("SoftPhone - ChangeLine: ");
-                ErrorLogger.AddExceptiuon(ex);
+                ErrorLogger.AddException(ex);
                 ErrorLogger.Flush();
                 return false;
             }
@@ -269,7 +269,7 @@ namespace GalleMex
                 catch (Exception ex)
                 {
                     ErrorLogger.Add("SoftPhone - LoadRecentCalls: ");
-                    ErrorLogger.AddExceptiuon(ex);
+                    ErrorLogger.AddException(ex);
                     ErrorLogger.Flush();
                 }
             }
@@ -317,7 +317,7 @@ namespace GalleMex
             catch (Exception ex)
             {
                 ErrorLogger.Add("SoftPhone - SaveRecentCalls: ");
-                ErrorLogger.AddExceptiuon(ex);
+                ErrorLogger.AddException(ex);
                 ErrorLogger.Flush();
             }
         }
@@ -634,7 +634,7 @@ namespace GalleMex
             catch (Exception ex)
             {
                 ErrorLogger.Add("SoftPhone - Call: ");
-                ErrorLogger.AddExceptiuon(ex);
+                ErrorLogger.AddException(ex);
                 ErrorLogger.Flush();
                 return false;
             }
@@ -686,7 +686,7 @@ namespace GalleMex
             catch (Exception ex)
             {
                 ErrorLogger.Add("SoftPhone - HangUp: ");
-                ErrorLogger.AddExceptiuon(ex);
+                ErrorLogger.AddException(ex);
                 ErrorLogger.Flush();
                 return false;
             }
@@ -727,7 +727,7 @@ namespace GalleMex
             catch (Exception ex)
             {
                 ErrorLogger.Add("SoftPhone - Answer: ");
-                ErrorLogger.AddExceptiuon(ex);
+                ErrorLogger.AddException(ex);
                 ErrorLogger.Flush();
                 return false;
             }
@@ -761,7 +761,7 @@ namespace GalleMex
             catch (Exception ex)
             {
                 ErrorLogger.Add("SoftPhone - RejectOnLine: ");
-                ErrorLogger.AddExceptiuon(ex);
+                ErrorLogger.AddException(ex);
                 ErrorLogger.Flush();
                 return false;
             }
@@ -840,7 +840,7 @@ namespace GalleMex
             catch (Exception ex)
             {
                 ErrorLogger.Add("SoftPhone - InitRecording: ");
-                ErrorLogger.AddExceptiuon(ex);
+                ErrorLogger.AddException(ex);
                 ErrorLogger.Flush();
                 return false;
             }
@@ -858,7 +858,7 @@ namespace GalleMex
             catch (Exception ex)
             {
                 ErrorLogger.Add("SoftPhone - StopRecording: ");
-                ErrorLogger.AddExceptiuon(ex);
+                ErrorLogger.AddException(ex);
                 ErrorLogger.Flush();
                 return false;
             }
@@ -878,7 +878,7 @@ namespace GalleMex
             catch(Exception ex)
             {
                 ErrorLogger.Add("SoftPhone - RejectCall: ");
-                ErrorLogger.AddExceptiuon(ex);
+                ErrorLogger.AddException(ex);
                 ErrorLogger.Flush();
             }
         }
@@ -926,7 +926,7 @@ namespace GalleMex
                     catch (Exception ex)
                     {
                         ErrorLogger.Add("SoftPhone - CloseActiveCall: ");
-                        ErrorLogger.AddExceptiuon(ex);
+                        ErrorLogger.AddException(ex);
                         ErrorLogger.Flush();
                     }
                 });

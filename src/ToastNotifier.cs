@@ -99,7 +99,7 @@ namespace GalleMex
                         {
                             ErrorLogger.Add(nameof(ToastNotifier) + " - RemoveNotificationByGuid: ",
                                 LogLevels.Normal);
-                            ErrorLogger.AddExceptiuon(ex,
+                            ErrorLogger.AddException(ex,
                                 LogLevels.Normal);
                             ErrorLogger.Flush();
                         }
@@ -111,7 +111,7 @@ namespace GalleMex
             {
                 ErrorLogger.Add(nameof(ToastNotifier) + " - RemoveNotificationByGuid: ",
                     LogLevels.Normal);
-                ErrorLogger.AddExceptiuon(ex,
+                ErrorLogger.AddException(ex,
                     LogLevels.Normal);
                 ErrorLogger.Flush();
             }
@@ -151,7 +151,7 @@ namespace GalleMex
                 {
                     ErrorLogger.Add(nameof(ToastNotifier) + " - AddNotification: ",
                         LogLevels.Normal);
-                    ErrorLogger.AddExceptiuon(ex,
+                    ErrorLogger.AddException(ex,
                         LogLevels.Normal);
                     ErrorLogger.Flush();
                 }

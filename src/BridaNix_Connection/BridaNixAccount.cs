@@ -148,7 +148,7 @@ namespace GalleMex.BridaNix_Connection
                     catch (Exception e)
                     {
                         LogHelper.ErrorLogger.Add("STAccount - Init: ", LogLevels.Normal);
-                        LogHelper.ErrorLogger.AddExceptiuon(e, LogLevels.Normal);
+                        LogHelper.ErrorLogger.AddException(e, LogLevels.Normal);
                         LogHelper.ErrorLogger.Flush();
                     }
                 }));
@@ -170,7 +170,7 @@ namespace GalleMex.BridaNix_Connection
             catch (Exception e)
             {
                 LogHelper.ErrorLogger.Add("STAccount - Init: ", LogLevels.Normal);
-                LogHelper.ErrorLogger.AddExceptiuon(e, LogLevels.Normal);
+                LogHelper.ErrorLogger.AddException(e, LogLevels.Normal);
                 LogHelper.ErrorLogger.Flush();
                 frmLoadingSplash.CloseForm();
                 return false;
@@ -273,7 +273,7 @@ namespace GalleMex.BridaNix_Connection
             catch (Exception e)
             {
                 LogHelper.ErrorLogger.Add("STAccount - BuildTrackUrl: ", LogLevels.Normal);
-                LogHelper.ErrorLogger.AddExceptiuon(e, LogLevels.Normal);
+                LogHelper.ErrorLogger.AddException(e, LogLevels.Normal);
                 LogHelper.ErrorLogger.Flush();
                 return "";
             }
@@ -290,7 +290,7 @@ namespace GalleMex.BridaNix_Connection
                 catch (Exception e)
                 {
                     LogHelper.ErrorLogger.Add("STAccount - CreateCallLog: ", LogLevels.Normal);
-                    LogHelper.ErrorLogger.AddExceptiuon(e, LogLevels.Normal);
+                    LogHelper.ErrorLogger.AddException(e, LogLevels.Normal);
                     LogHelper.ErrorLogger.Flush();
                 }
             }));
@@ -317,7 +317,7 @@ namespace GalleMex.BridaNix_Connection
                 catch (Exception e)
                 {
                     LogHelper.ErrorLogger.Add("STAccount - DeleteCallLog: ", LogLevels.Normal);
-                    LogHelper.ErrorLogger.AddExceptiuon(e, LogLevels.Normal);
+                    LogHelper.ErrorLogger.AddException(e, LogLevels.Normal);
                     LogHelper.ErrorLogger.Flush();
                 }
             }));
@@ -344,7 +344,7 @@ namespace GalleMex.BridaNix_Connection
                 catch (Exception e)
                 {
                     LogHelper.ErrorLogger.Add("STAccount - ModifyCallLog: ", LogLevels.Normal);
-                    LogHelper.ErrorLogger.AddExceptiuon(e, LogLevels.Normal);
+                    LogHelper.ErrorLogger.AddException(e, LogLevels.Normal);
                     LogHelper.ErrorLogger.Flush();
                 }
             }));
@@ -416,7 +416,7 @@ namespace GalleMex.BridaNix_Connection
                 catch (Exception e)
                 {
                     LogHelper.ErrorLogger.Add("STAccount - SetAFKStatus: ", LogLevels.Normal);
-                    LogHelper.ErrorLogger.AddExceptiuon(e, LogLevels.Normal);
+                    LogHelper.ErrorLogger.AddException(e, LogLevels.Normal);
                     LogHelper.ErrorLogger.Flush();
                 }
             }));
@@ -495,7 +495,7 @@ namespace GalleMex.BridaNix_Connection
                 catch (Exception e)
                 {
                     LogHelper.ErrorLogger.Add("STAccount - GetCallLogs: ", LogLevels.Normal);
-                    LogHelper.ErrorLogger.AddExceptiuon(e, LogLevels.Normal);
+                    LogHelper.ErrorLogger.AddException(e, LogLevels.Normal);
                     LogHelper.ErrorLogger.Flush();
                 }
             }));
@@ -521,7 +521,7 @@ namespace GalleMex.BridaNix_Connection
                 catch (Exception e)
                 {
                     LogHelper.ErrorLogger.Add("STAccount - GetContacts: ", LogLevels.Normal);
-                    LogHelper.ErrorLogger.AddExceptiuon(e, LogLevels.Normal);
+                    LogHelper.ErrorLogger.AddException(e, LogLevels.Normal);
                     LogHelper.ErrorLogger.Flush();
                 }
             }));
@@ -632,7 +632,7 @@ namespace GalleMex.BridaNix_Connection
             catch (Exception e)
             {
                 LogHelper.ErrorLogger.Add("STAccount - HeartbeatResult: ", LogLevels.Normal);
-                LogHelper.ErrorLogger.AddExceptiuon(e, LogLevels.Normal);
+                LogHelper.ErrorLogger.AddException(e, LogLevels.Normal);
                 LogHelper.ErrorLogger.Flush();
             }
 
@@ -655,7 +655,7 @@ namespace GalleMex.BridaNix_Connection
                     catch (Exception e)
                     {
                         LogHelper.ErrorLogger.Add("STAccount - HeartbeatResult: ", LogLevels.Normal);
-                        LogHelper.ErrorLogger.AddExceptiuon(e, LogLevels.Normal);
+                        LogHelper.ErrorLogger.AddException(e, LogLevels.Normal);
                         LogHelper.ErrorLogger.Flush();
                     }
                 }));
@@ -681,7 +681,7 @@ namespace GalleMex.BridaNix_Connection
                 catch (Exception e)
                 {
                     LogHelper.ErrorLogger.Add("STAccount - HeartbeatResult: ", LogLevels.Normal);
-                    LogHelper.ErrorLogger.AddExceptiuon(e, LogLevels.Normal);
+                    LogHelper.ErrorLogger.AddException(e, LogLevels.Normal);
                     LogHelper.ErrorLogger.Flush();
                 }
             }
@@ -743,7 +743,7 @@ namespace GalleMex.BridaNix_Connection
                 catch (Exception e)
                 {
                     LogHelper.ErrorLogger.Add("STAccount - Shutdown: ", LogLevels.Normal);
-                    LogHelper.ErrorLogger.AddExceptiuon(e, LogLevels.Normal);
+                    LogHelper.ErrorLogger.AddException(e, LogLevels.Normal);
                     LogHelper.ErrorLogger.Flush();
                 }
             }));

@@ -90,7 +90,7 @@ namespace GalleMex.BridaNix_Connection
             catch (Exception e)
             {
                 LogHelper.ErrorLogger.Add("STServices - DeleteCallLog: ", LogLevels.Normal);
-                LogHelper.ErrorLogger.AddExceptiuon(e, LogLevels.Normal);
+                LogHelper.ErrorLogger.AddException(e, LogLevels.Normal);
                 LogHelper.ErrorLogger.Flush();
             }
         }
@@ -178,7 +178,7 @@ namespace GalleMex.BridaNix_Connection
             catch (Exception e)
             {
                 LogHelper.ErrorLogger.Add("STService - Login: ", LogLevels.Normal);
-                LogHelper.ErrorLogger.AddExceptiuon(e, LogLevels.Normal);
+                LogHelper.ErrorLogger.AddException(e, LogLevels.Normal);
                 LogHelper.ErrorLogger.Flush();
                 cres.Clear();
                 userID = -1;

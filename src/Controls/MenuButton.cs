@@ -199,7 +199,7 @@ namespace GalleMex.Controls
 			{
 				// Drawing errors are logged and swallowed rather than thrown out of Paint.
 				LogHelper.ErrorLogger.Add("DropButton - HandlePaint: ", LogLevels.Normal);
-				LogHelper.ErrorLogger.AddExceptiuon(ex,  LogLevels.Normal);
+				LogHelper.ErrorLogger.AddException(ex,  LogLevels.Normal);
 				LogHelper.ErrorLogger.Flush(null);
 			}
 		}

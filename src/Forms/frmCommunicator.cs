@@ -137,7 +137,7 @@ namespace GalleMex.Forms
             catch (Exception ex)
             {
                 GalleMex.Logging.LogHelper.ErrorLogger.Add("frmCommunicator - frmCommunicator: ");
-                GalleMex.Logging.LogHelper.ErrorLogger.AddExceptiuon(ex);
+                GalleMex.Logging.LogHelper.ErrorLogger.AddException(ex);
                 GalleMex.Logging.LogHelper.ErrorLogger.Flush();
             }
         }
@@ -208,7 +208,7 @@ namespace GalleMex.Forms
             catch (Exception ex)
             {
                 GalleMex.Logging.LogHelper.ErrorLogger.Add("frmCommunicator - SetLineDropDown: ");
-                GalleMex.Logging.LogHelper.ErrorLogger.AddExceptiuon(ex);
+                GalleMex.Logging.LogHelper.ErrorLogger.AddException(ex);
                 GalleMex.Logging.LogHelper.ErrorLogger.Flush();
             }
             Debugging.Checkpoint();
@@ -275,7 +275,7 @@ namespace GalleMex.Forms
                                          catch (Exception ex)
                                          {
                                              GalleMex.Logging.LogHelper.ErrorLogger.Add("frmCommunicator - HardShutdown: ");
-                                             GalleMex.Logging.LogHelper.ErrorLogger.AddExceptiuon(ex);
+                                             GalleMex.Logging.LogHelper.ErrorLogger.AddException(ex);
                                              GalleMex.Logging.LogHelper.ErrorLogger.Flush();
                                          }
                                      }
@@ -383,7 +383,7 @@ namespace GalleMex.Forms
                                                       catch (Exception ex)
                                                       {
                                                           GalleMex.Logging.LogHelper.ErrorLogger.Add("frmCommunicator - CallLogCreated: ");
-                                                          GalleMex.Logging.LogHelper.ErrorLogger.AddExceptiuon(ex);
+                                                          GalleMex.Logging.LogHelper.ErrorLogger.AddException(ex);
                                                           GalleMex.Logging.LogHelper.ErrorLogger.Flush();
                                                       }
                                                   }
@@ -405,7 +405,7 @@ namespace GalleMex.Forms
             catch (Exception ex)
             {
                 GalleMex.Logging.LogHelper.ErrorLogger.Add("frmCommunicator - ManageExit: ");
-                GalleMex.Logging.LogHelper.ErrorLogger.AddExceptiuon(ex);
+                GalleMex.Logging.LogHelper.ErrorLogger.AddException(ex);
                 GalleMex.Logging.LogHelper.ErrorLogger.Flush();
             }
         }
@@ -570,7 +570,7 @@ namespace GalleMex.Forms
                                          catch (Exception ex)
                                          {
                                              GalleMex.Logging.LogHelper.ErrorLogger.Add("frmCommunicator - CallLogsRecieved: ");
-                                             GalleMex.Logging.LogHelper.ErrorLogger.AddExceptiuon(ex);
+                                             GalleMex.Logging.LogHelper.ErrorLogger.AddException(ex);
                                              GalleMex.Logging.LogHelper.ErrorLogger.Flush();
                                          }
                                      }
@@ -600,7 +600,7 @@ namespace GalleMex.Forms
                                          catch (Exception ex)
                                          {
                                              GalleMex.Logging.LogHelper.ErrorLogger.Add("frmCommunicator - ContactsRecieved: ");
-                                             GalleMex.Logging.LogHelper.ErrorLogger.AddExceptiuon(ex);
+                                             GalleMex.Logging.LogHelper.ErrorLogger.AddException(ex);
                                              GalleMex.Logging.LogHelper.ErrorLogger.Flush();
                                          }
                                      }
@@ -731,7 +731,7 @@ namespace GalleMex.Forms
                                                               catch (Exception ex)
                                                               {
                                                                   GalleMex.Logging.LogHelper.ErrorLogger.Add("frmCommunicator - ShowDeleteNotice: ");
-                                                                  GalleMex.Logging.LogHelper.ErrorLogger.AddExceptiuon(ex);
+                                                                  GalleMex.Logging.LogHelper.ErrorLogger.AddException(ex);
                                                                   GalleMex.Logging.LogHelper.ErrorLogger.Flush();
                                                               }
                                                           }
@@ -741,7 +741,7 @@ namespace GalleMex.Forms
                 catch (Exception ex)
                 {
                     GalleMex.Logging.LogHelper.ErrorLogger.Add("frmCommunicator - ShowDeleteNotice: ");
-                    GalleMex.Logging.LogHelper.ErrorLogger.AddExceptiuon(ex);
+                    GalleMex.Logging.LogHelper.ErrorLogger.AddException(ex);
                     GalleMex.Logging.LogHelper.ErrorLogger.Flush();
                 }
             }
@@ -795,7 +795,7 @@ namespace GalleMex.Forms
             catch (Exception ex)
             {
                 GalleMex.Logging.LogHelper.ErrorLogger.Add("frmCommunicator - MyCallLogsEdit: ");
-                GalleMex.Logging.LogHelper.ErrorLogger.AddExceptiuon(ex);
+                GalleMex.Logging.LogHelper.ErrorLogger.AddException(ex);
                 GalleMex.Logging.LogHelper.ErrorLogger.Flush();
             }
         }
@@ -999,7 +999,7 @@ namespace GalleMex.Forms
             catch (Exception ex)
             {
                 GalleMex.Logging.LogHelper.ErrorLogger.Add("frmCommunicator - UpdateListStatusi: ");
-                GalleMex.Logging.LogHelper.ErrorLogger.AddExceptiuon(ex);
+                GalleMex.Logging.LogHelper.ErrorLogger.AddException(ex);
                 GalleMex.Logging.LogHelper.ErrorLogger.Flush();
             }
             Debugging.Checkpoint();
@@ -1030,7 +1030,7 @@ namespace GalleMex.Forms
             catch (Exception ex)
             {
                 GalleMex.Logging.LogHelper.ErrorLogger.Add("frmCommunicator - SetCallHangupButton: ");
-                GalleMex.Logging.LogHelper.ErrorLogger.AddExceptiuon(ex);
+                GalleMex.Logging.LogHelper.ErrorLogger.AddException(ex);
                 GalleMex.Logging.LogHelper.ErrorLogger.Flush();
             }
             Debugging.Checkpoint();

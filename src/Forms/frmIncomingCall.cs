@@ -89,7 +89,7 @@ namespace GalleMex.Forms
             catch (Exception ex)
             {
                 LogHelper.ErrorLogger.Add("frmIncomingCall - btnReject_Click: ", LogLevels.Normal);
-                LogHelper.ErrorLogger.AddExceptiuon(ex, LogLevels.Normal);
+                LogHelper.ErrorLogger.AddException(ex, LogLevels.Normal);
                 LogHelper.ErrorLogger.Flush();
             }
         }
@@ -120,7 +120,7 @@ namespace GalleMex.Forms
             catch (Exception ex)
             {
                 LogHelper.ErrorLogger.Add("frmIncomingCall - Answer: ", LogLevels.Normal);
-                LogHelper.ErrorLogger.AddExceptiuon(ex, LogLevels.Normal);
+                LogHelper.ErrorLogger.AddException(ex, LogLevels.Normal);
                 LogHelper.ErrorLogger.Flush();
             }
         }

@@ -44,7 +44,7 @@ namespace GalleMex.Forms
                 catch (Exception e)
                 {
                     LogHelper.ErrorLogger.Add("frmLoadingSplash - ShowSplashScreen: ", LogLevels.Normal);
-                    LogHelper.ErrorLogger.AddExceptiuon(e, LogLevels.Normal);
+                    LogHelper.ErrorLogger.AddException(e, LogLevels.Normal);
                     LogHelper.ErrorLogger.Flush();
                 }
                 finally
@@ -77,7 +77,7 @@ namespace GalleMex.Forms
             catch (Exception e)
             {
                 LogHelper.ErrorLogger.Add("frmLoadingSplash - SetStatus: ", LogLevels.Normal);
-                LogHelper.ErrorLogger.AddExceptiuon(e, LogLevels.Normal);
+                LogHelper.ErrorLogger.AddException(e, LogLevels.Normal);
                 LogHelper.ErrorLogger.Flush();
             }
         }
@@ -102,7 +102,7 @@ namespace GalleMex.Forms
             catch (Exception e)
             {
                 LogHelper.ErrorLogger.Add("frmLoadingSplash - CloseForm: ", LogLevels.Normal);
-                LogHelper.ErrorLogger.AddExceptiuon(e, LogLevels.Normal);
+                LogHelper.ErrorLogger.AddException(e, LogLevels.Normal);
                 LogHelper.ErrorLogger.Flush();
             }
 

@@ -95,7 +95,7 @@ namespace GalleMex.Forms
             catch (Exception ex)
             {
                 Logging.LogHelper.ErrorLogger.Add("frmManageAccounts - Saved: ", Logging.LogLevels.Normal);
-                Logging.LogHelper.ErrorLogger.AddExceptiuon(ex, Logging.LogLevels.Normal);
+                Logging.LogHelper.ErrorLogger.AddException(ex, Logging.LogLevels.Normal);
                 Logging.LogHelper.ErrorLogger.Flush(null);
             }
         }

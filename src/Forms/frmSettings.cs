@@ -122,7 +122,7 @@ namespace GalleMex.Forms
                 catch (Exception ex)
                 {
                     Logging.LogHelper.ErrorLogger.Add("frmSettings - btnOkClick: " ,  Logging.LogLevels.Normal);
-                    Logging.LogHelper.ErrorLogger.AddExceptiuon(ex, Logging.LogLevels.Normal);
+                    Logging.LogHelper.ErrorLogger.AddException(ex, Logging.LogLevels.Normal);
                     Logging.LogHelper.ErrorLogger.Flush(null);
                 }
             }));

@@ -115,7 +115,7 @@ namespace GalleMex.Logging
             }
         }
 
-        public void AddExceptiuon(Exception ex, LogLevels importance = LogLevels.Exception)
+        public void AddException(Exception ex, LogLevels importance = LogLevels.Exception)
         {
             if ((int) importance < logLevel)
                 return;
