@@ -147,7 +147,7 @@ namespace GalleMex
             canOut = true;
         }
 
-        private void dialplayers_LoadCompleted(object send, AsyncCompletedEventArgs e)
+        private void dialplayers_LoadCompleted(object sender, AsyncCompletedEventArgs e)
         {
             dialPlayersLoaded++;
         }

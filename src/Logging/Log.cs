@@ -12,7 +12,7 @@ namespace GalleMex.Logging
     /// </summary>
     public class Log
     {
-        public delegate void LogEntryAddedDelegate(string message, int debgugLevel);
+        public delegate void LogEntryAddedDelegate(string message, int debugLevel);
 
         private readonly string _baseFileName = "";
         private readonly object _bufferLock = new object();
@@ -34,7 +34,7 @@ namespace GalleMex.Logging
         /// Entries whose importance is below this are dropped. LogHelper passes 0, so its logs keep
         /// every level.
         /// </summary>
-        public int logLevel = 1000;
+        public int logLevel = (int)LogLevels.Exception;
         public static event LogEntryAddedDelegate LogEntryAdded;
 
         public Log(string fileName, LogLevels logLevel) : this(fileName, (int) logLevel)
