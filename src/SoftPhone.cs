@@ -387,7 +387,7 @@ namespace GalleMex
 
             GetDevices(recordingDevices, playbackDevices);
 
-            var i1 = 0;
+            var deviceIndex = 0;
 
 
             // Finds the saved device names by case-insensitive comparison. If no name matches, the
@@ -396,24 +396,24 @@ namespace GalleMex
             {
                 if (s.ToLowerInvariant() == settings.SelectedRecordingDevice.ToLowerInvariant())
                 {
-                    settings.RecordingDeviceIndex = i1;
+                    settings.RecordingDeviceIndex = deviceIndex;
                     break;
                 }
 
-                i1++;
+                deviceIndex++;
             }
 
-            i1 = 0;
+            deviceIndex = 0;
 
             foreach (var s in playbackDevices)
             {
                 if (s.ToLowerInvariant() == settings.SelectedPlaybackDevice.ToLowerInvariant())
                 {
-                    settings.PlaybackDeviceIndex = i1;
+                    settings.PlaybackDeviceIndex = deviceIndex;
                     break;
                 }
 
-                i1++;
+                deviceIndex++;
             }
 
 
@@ -908,7 +908,7 @@ namespace GalleMex
                 _activeCallLines.Remove(line);
                 // CallType.MAX means "keep the stored type". Any other value replaces it, for
                 // example MISSED for a call that was never answered.
-                ent._type = overrideType == (CallType.MAX) ? act._type : overrideType;
+                ent._type = overrideType == CallType.MAX ? act._type : overrideType;
                 ent._target = act._target;
                 ent._startDate = act._startDate;
                 // Measured on the local clock from when the call was added, so ringing time

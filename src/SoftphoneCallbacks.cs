@@ -65,27 +65,26 @@ namespace GalleMex
 
             var found = false;
             var index = 0;
-            var sp = this;
-            for (index = 0; index < sp.MaxLines; index++)
-                if (!sp.CallSessions[index].getSessionState() &&
-                    !sp.CallSessions[index].getRecvCallState())
+            for (index = 0; index < MaxLines; index++)
+                if (!CallSessions[index].getSessionState() &&
+                    !CallSessions[index].getRecvCallState())
                 {
                     found = true;
-                    sp.CallSessions[index].setRecvCallState(true);
+                    CallSessions[index].setRecvCallState(true);
                     break;
                 }
 
             if (!found)
             {
-                sp.RejectCall(sessionId, 486, "Busy here");
+                RejectCall(sessionId, 486, "Busy here");
                 Debugging.Checkpoint();
                 return CONSTANT.ECoreErrorNone;
             }
 
             if (DND)
             {
-                sp.RejectCall(sessionId, 486, "Busy here");
-                sp.CallSessions[index].reset();
+                RejectCall(sessionId, 486, "Busy here");
+                CallSessions[index].reset();
                 Debugging.Checkpoint();
                 return CONSTANT.ECoreErrorNone;
             }
@@ -101,7 +100,7 @@ namespace GalleMex
             // same guid so onInviteClosed can remove it.
             AddActiveCall(index, cName, CallType.INCOMING, id);
 
-            sp.CallSessions[index].setSessionId(sessionId);
+            CallSessions[index].setSessionId(sessionId);
             // The notice shows a 1-based line number.
             var text = string.Format("Line {0}: Call incoming from {1}<{2}>", index + 1, callerDisplayName, cName);
 
@@ -133,10 +132,9 @@ namespace GalleMex
         {
             Debugging.Checkpoint();
 
-            var sp = this;
             var found = false;
-            for (var i = 0; i < sp.MaxLines; i++)
-                if (sp.CallSessions[i].getSessionId() == sessionId)
+            for (var i = 0; i < MaxLines; i++)
+                if (CallSessions[i].getSessionId() == sessionId)
                 {
                     found = true;
                     break;
@@ -162,12 +160,11 @@ namespace GalleMex
         {
             Debugging.Checkpoint();
 
-            var sp = this;
             var found = false;
             var i = 0;
-            for (i = 0; i < sp.MaxLines; i++)
+            for (i = 0; i < MaxLines; i++)
             {
-                if (sp.CallSessions[i].getSessionId() == sessionId)
+                if (CallSessions[i].getSessionId() == sessionId)
                 {
                     found = true;
                     break;
@@ -181,8 +178,8 @@ namespace GalleMex
 
             Communicator.Get().AlertOutgoing(false);
 
-            sp.CallSessions[i].setSessionState(true);
-            sp.JoinConference(i);
+            CallSessions[i].setSessionState(true);
+            JoinConference(i);
 
             Debugging.Checkpoint();
             return CONSTANT.ECoreErrorNone;
@@ -197,12 +194,11 @@ namespace GalleMex
         {
             Debugging.Checkpoint();
 
-            var sp = this;
             var found = false;
             var i = 0;
-            for (i = 0; i < sp.MaxLines; i++)
+            for (i = 0; i < MaxLines; i++)
             {
-                if (sp.CallSessions[i].getSessionId() == sessionId)
+                if (CallSessions[i].getSessionId() == sessionId)
                 {
                     found = true;
                     break;
@@ -215,7 +211,7 @@ namespace GalleMex
                 return CONSTANT.ECoreErrorNone;
             }
 
-            sp.CallSessions[i].reset();
+            CallSessions[i].reset();
             Debugging.Checkpoint();
             return CONSTANT.ECoreErrorNone;
         }
@@ -225,10 +221,9 @@ namespace GalleMex
         {
             Debugging.Checkpoint();
 
-            var sp = this;
-            for (var i = 0; i < sp.MaxLines; i++)
+            for (var i = 0; i < MaxLines; i++)
             {
-                if (sp.CallSessions[i].getSessionId() == sessionId)
+                if (CallSessions[i].getSessionId() == sessionId)
                 {
                     break;
                 }
@@ -258,12 +253,11 @@ namespace GalleMex
 
             Debugging.Checkpoint();
 
-            var sp = this;
             var found = false;
             var i = 0;
-            for (i = 0; i < sp.MaxLines; i++)
+            for (i = 0; i < MaxLines; i++)
             {
-                if (sp.CallSessions[i].getSessionId() == sessionId)
+                if (CallSessions[i].getSessionId() == sessionId)
                 {
                     found = true;
                     break;
@@ -344,12 +338,11 @@ namespace GalleMex
         {
             Debugging.Checkpoint();
 
-            var sp = this;
             var found = false;
             var i = 0;
-            for (i = 0; i < sp.MaxLines; i++)
+            for (i = 0; i < MaxLines; i++)
             {
-                if (sp.CallSessions[i].getSessionId() == sessionId)
+                if (CallSessions[i].getSessionId() == sessionId)
                 {
                     found = true;
                     break;
@@ -361,7 +354,7 @@ namespace GalleMex
                 return CONSTANT.ECoreErrorNone;
             }
 
-            sp.CallSessions[i].reset();
+            CallSessions[i].reset();
             Debugging.Checkpoint();
             return CONSTANT.ECoreErrorNone;
         }
@@ -371,11 +364,10 @@ namespace GalleMex
         {
             Debugging.Checkpoint();
 
-            var sp = this;
             var found = false;
-            for (var i = 0; i < sp.MaxLines; i++)
+            for (var i = 0; i < MaxLines; i++)
             {
-                if (sp.CallSessions[i].getSessionId() == sessionId)
+                if (CallSessions[i].getSessionId() == sessionId)
                 {
                     found = true;
                     break;
@@ -427,12 +419,11 @@ namespace GalleMex
         {
             Debugging.Checkpoint();
 
-            var sp = this;
             var idx = 0;
             var found = false;
-            for (idx = 0; idx < sp.MaxLines; idx++)
+            for (idx = 0; idx < MaxLines; idx++)
             {
-                if (sp.CallSessions[idx].getSessionId() == sessionId)
+                if (CallSessions[idx].getSessionId() == sessionId)
                 {
                     found = true;
                     break;
@@ -461,13 +452,12 @@ namespace GalleMex
         public int onRecvInfo(int callbackObject, int sessionId, StringBuilder infoMessage)
         {
             Debugging.Checkpoint();
-            var sp = this;
 
             var idx = 0;
             var found = false;
-            for (idx = 0; idx < sp.MaxLines; idx++)
+            for (idx = 0; idx < MaxLines; idx++)
             {
-                if (sp.CallSessions[idx].getSessionId() == sessionId)
+                if (CallSessions[idx].getSessionId() == sessionId)
                 {
                     found = true;
                     break;
@@ -524,12 +514,11 @@ namespace GalleMex
         {
             Debugging.Checkpoint();
 
-            var sp = this;
             var idx = 0;
             var found = false;
-            for (idx = 0; idx < sp.MaxLines; idx++)
+            for (idx = 0; idx < MaxLines; idx++)
             {
-                if (sp.CallSessions[idx].getSessionId() == sessionId)
+                if (CallSessions[idx].getSessionId() == sessionId)
                 {
                     found = true;
                     break;
