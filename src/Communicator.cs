@@ -751,7 +751,7 @@ namespace GalleMex
             _icon.ContextMenu.Popup += ContextMenu_Popup;
             foreach(var track in _accounts)
             {
-                var tEstItem = new MenuItem(track.Username);
+                var accountItem = new MenuItem(track.Username);
                 foreach (var phone in track.GetVoipAccounts())
                 {
                     var voipItem = new MenuItem(Utility.BuildFriendlyPhoneNumber(phone.Credentials.PublicCountryCode, phone.Credentials.PublicPhoneNumber, phone.Credentials.PublicPhoneExtension));
@@ -763,9 +763,9 @@ namespace GalleMex
                             voipItem.MenuItems.Add(new MenuItem(line.ToString(), Line_Click));
                         }
                     }
-                    tEstItem.MenuItems.Add(voipItem);
+                    accountItem.MenuItems.Add(voipItem);
                 }
-                _icon.ContextMenu.MenuItems.Add(tEstItem);
+                _icon.ContextMenu.MenuItems.Add(accountItem);
             }
             _icon.ContextMenu.MenuItems.Add("-");
             _icon.ContextMenu.MenuItems.Add(new MenuItem("Settings", Settings_Click));

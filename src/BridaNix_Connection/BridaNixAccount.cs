@@ -136,7 +136,7 @@ namespace GalleMex.BridaNix_Connection
                 // The availability call runs on its own thread so the splash can close without
                 // waiting on the server. A failure here is only logged, and Init still reports
                 // success.
-                Thread HeartbeatThread = new Thread(new ThreadStart(delegate
+                Thread availabilityThread = new Thread(new ThreadStart(delegate
                 {
                     try
                     {
@@ -153,7 +153,7 @@ namespace GalleMex.BridaNix_Connection
                     }
                 }));
 
-                HeartbeatThread.Start();
+                availabilityThread.Start();
 
                 // The heartbeat chain starts here and re-arms itself after every response, so it
                 // runs for the life of the process.
@@ -209,9 +209,7 @@ namespace GalleMex.BridaNix_Connection
                             // A fresh GUID is recorded on every add-call URL built with
                             // replacements. Nothing in this class ever removes one, so the list
                             // only grows.
-                            Guid agentGuid = Guid.NewGuid();
-
-                            createGuids.Add(agentGuid);
+                            createGuids.Add(Guid.NewGuid());
 
                             if (replacements.ContainsKey("%NOTIFICATIONGUID%"))
                             {

@@ -97,14 +97,14 @@ namespace GalleMex.Forms
                 // Scales the list item heights by the screen DPI relative to 96. At 144 DPI the
                 // factor is 1.5, so call log items become 112 pixels and recent call and contact
                 // items 64.
-                float widthScaling;
+                float heightScaling;
                 using (Graphics graphics = CreateGraphics())
                 {
-                    widthScaling = graphics.DpiY / 96.0f;
+                    heightScaling = graphics.DpiY / 96.0f;
                 }
-                hlMyCallLogs.ItemHeight = (int)(75 * widthScaling);
-                hlRecentCalls.ItemHeight = (int)(43 * widthScaling);
-                hlContacts.ItemHeight = (int)(43 * widthScaling);
+                hlMyCallLogs.ItemHeight = (int)(75 * heightScaling);
+                hlRecentCalls.ItemHeight = (int)(43 * heightScaling);
+                hlContacts.ItemHeight = (int)(43 * heightScaling);
 
                 com = Communicator.Get();
 
@@ -220,8 +220,7 @@ namespace GalleMex.Forms
             // The list has no scroll bar, so it grows to fit every row and the tabs, panel and
             // form shift down by the same amount. With 3 rows the list is 3*19+25 = 82 pixels and
             // the form grows by 82.
-            var length = lvAccounts.Items.Count * LISTVIEWITEMPIXELHEIGHT;
-            lvAccounts.Height = length + LISTVIEWCOLUMNHEADERHEIGHT;
+            lvAccounts.Height = lvAccounts.Items.Count * LISTVIEWITEMPIXELHEIGHT + LISTVIEWCOLUMNHEADERHEIGHT;
             tabMain.Location = new Point(tabMain.Location.X, mainTabY + lvAccounts.Height);
             globalPanel.Location = new Point(globalPanel.Location.X, tabMain.Location.Y + tabMain.Height + 2);
             Height = mainHeight + lvAccounts.Height;
@@ -1125,7 +1124,7 @@ namespace GalleMex.Forms
             {
                 // Character 8 is backspace. An empty box is ignored so Substring is never given
                 // -1.
-                if ((int)e.KeyChar == 8 && txtDial.Text.Length > 0) //Backspace Key
+                if (e.KeyChar == 8 && txtDial.Text.Length > 0) //Backspace Key
                 {
                     txtDial.Text = txtDial.Text.Substring(0, txtDial.Text.Length - 1);
                 }
