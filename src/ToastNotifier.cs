@@ -47,7 +47,7 @@ namespace GalleMex
                 screen.WorkingArea.Height - _toastNotificationSize.Height);
 
             int count = 0;
-            var isShortened = true;
+            var shortenNext = true;
             do
             {
                 for (int x = availableSpace.X; x > 0 && count < NumOfNotifications; x -= (_toastNotificationSize.Width + 5))
@@ -69,11 +69,11 @@ namespace GalleMex
                 if (count >= NumOfNotifications)
                     break;
 
-                if (isShortened)
+                if (shortenNext)
                     availableSpace.X -= _toastNotificationSize.Width / 2;
                 else
                     availableSpace.X += _toastNotificationSize.Width / 2;
-                isShortened = !isShortened;
+                shortenNext = !shortenNext;
             } while (count < NumOfNotifications);
         }
 

@@ -63,10 +63,10 @@ namespace GalleMex.Forms
             lstCodecsEnabled.DataSource = enabledCodecs;
 
             lstCodecsEnabled.DisplayMember = "name";
-            lstCodecsEnabled.ValueMember = "enumvalue";
+            lstCodecsEnabled.ValueMember = "enumValue";
 
             lstCodecsAvailable.DisplayMember = "name";
-            lstCodecsAvailable.ValueMember = "enumvalue";
+            lstCodecsAvailable.ValueMember = "enumValue";
             
         }
 
@@ -182,7 +182,7 @@ namespace GalleMex.Forms
             // rebind.
             lstCodecsEnabled.DataSource = enabledCodecs;
             lstCodecsEnabled.DisplayMember = "name";
-            lstCodecsEnabled.ValueMember = "enumvalue";
+            lstCodecsEnabled.ValueMember = "enumValue";
         }
 
         private void UpdateAvailableList()
@@ -192,7 +192,7 @@ namespace GalleMex.Forms
 
             lstCodecsAvailable.DataSource = availableCodecs;
             lstCodecsAvailable.DisplayMember = "name";
-            lstCodecsAvailable.ValueMember = "enumvalue";
+            lstCodecsAvailable.ValueMember = "enumValue";
         }
 
         private void btnRaise_Click(object sender, EventArgs e)
